@@ -1659,12 +1659,9 @@ namespace Cypress
             for (int i = 0; i < POINTS_PER_TRACE; i++)
             {
                 dataTrace[i].X = i * ppX + lMargin;
-                // Amplitude maps to a pixel row as tMargin + rHeight - (a + 65) * ppY - 1. With
-                // the sizes above, -30 dBm lands at row 29 (just under the top edge) and -61 dBm
-                // lands at row 184.
-                dataTrace[i].Y = tMargin + rHeight - (RawData[i] - VerticalMin) * ppY - 1;
+                dataTrace[i].Y = AmplitudeRow(RawData[i]);
                 maxTrace[i].X = dataTrace[i].X;
-                maxTrace[i].Y = tMargin + rHeight - (MaxData[i] - VerticalMin) * ppY - 1;
+                maxTrace[i].Y = AmplitudeRow(MaxData[i]);
                 // This assignment leaves the value unchanged.
                 if (maxTrace[i].Y < TMARGIN)
                     maxTrace[i].Y = maxTrace[i].Y;
@@ -1672,9 +1669,9 @@ namespace Cypress
                 // With no readings yet, the average is drawn at the -61 floor rather than dividing
                 // AveData by zero.
                 if (NumReadings == 0)
-                    aveTrace[i].Y = tMargin + rHeight - (REAL_MIN_AMPL - VerticalMin) * ppY - 1;
+                    aveTrace[i].Y = AmplitudeRow(REAL_MIN_AMPL);
                 else
-                    aveTrace[i].Y = tMargin + rHeight - ((int)(AveData[i] / NumReadings) - VerticalMin) * ppY - 1;
+                    aveTrace[i].Y = AverageRow(i);
             }
 
             spectroHeight = (h - TMARGIN - bMargin);
@@ -1692,32 +1689,7 @@ namespace Cypress
                     // counts as empty and is left blank.
                     SpectroBitmap[i] = new Bitmap(Width, spectroPpY);
                     if ((spectroData[i, 0] != 0) && (i != currentBitmap))
-                    {
-                        Graphics g2 = Graphics.FromImage(SpectroBitmap[i]);
-                        SolidBrush brush = new SolidBrush(spectroColor[0]);
-                        for (int j = 0, j2 = 0; j < (POINTS_PER_TRACE); )
-                        {
-                            // This finds a run of equal bins so that each run is painted as a
-                            // single rectangle instead of one rectangle per bin.
-                            for (j2 = j + 1; (j2 < POINTS_PER_TRACE) && (spectroData[i, j] == spectroData[i, j2]); j2++)
-                            {
-                            }
-                            if (j2 == POINTS_PER_TRACE)  //massages the end case
-                                j2 = MAX_F - MIN_F;
-
-                            // The colour index is the stored amplitude minus -61, so -61 maps to
-                            // spectroColor[0] and each dB above it moves one entry up the map.
-                            brush.Color = spectroColor[(spectroData[i, j] - REAL_MIN_AMPL)];
-                            int x1 = j * ppX + CySaPanel.lMargin;
-                            int x2 = j2 * ppX + CySaPanel.lMargin;
-                            g2.FillRectangle(brush, x1, 0, x2 - x1, spectroPpY);
-                            j = j2;
-                            if (j >= (MAX_F - MIN_F))
-                            {
-                                break;
-                            }
-                        }
-                    }
+                        PaintSpectroLine(i);
                 }
             }
             // currentHeight is the frame height that the mouse hit tests and labels use: the trace
@@ -1726,6 +1698,124 @@ namespace Cypress
                 currentHeight = rHeight;
             else
                 currentHeight = spectroHeight;
+        }
+
+        /// <summary>
+        /// Paints line i of spectroData into its strip bitmap.
+        /// </summary>
+        private void PaintSpectroLine(int i)
+        {
+            Graphics g2 = Graphics.FromImage(SpectroBitmap[i]);
+            SolidBrush brush = new SolidBrush(spectroColor[0]);
+            for (int j = 0, j2 = 0; j < (POINTS_PER_TRACE); )
+            {
+                // This finds a run of equal bins so that each run is painted as a
+                // single rectangle instead of one rectangle per bin.
+                for (j2 = j + 1; (j2 < POINTS_PER_TRACE) && (spectroData[i, j] == spectroData[i, j2]); j2++)
+                {
+                }
+                if (j2 == POINTS_PER_TRACE)  //massages the end case
+                    j2 = MAX_F - MIN_F;
+
+                // The colour index is the stored amplitude minus -61, so -61 maps to
+                // spectroColor[0] and each dB above it moves one entry up the map,
+                // held inside the map.
+                brush.Color = spectroColor[Math.Max(0, Math.Min(spectroColor.Length - 1, spectroData[i, j] - REAL_MIN_AMPL))];
+                int x1 = j * ppX + CySaPanel.lMargin;
+                int x2 = j2 * ppX + CySaPanel.lMargin;
+                g2.FillRectangle(brush, x1, 0, x2 - x1, spectroPpY);
+                j = j2;
+                if (j >= (MAX_F - MIN_F))
+                {
+                    break;
+                }
+            }
+            g2.Dispose();
+        }
+
+        /// <summary>
+        /// Amplitude maps to a pixel row as tMargin + rHeight - (a + 65) * ppY - 1. With the sizes
+        /// in UpdateGridDimensions, -30 dBm lands at row 29 (just under the top edge) and -61 dBm
+        /// lands at row 184.
+        /// </summary>
+        private int AmplitudeRow(int amplitude)
+        {
+            return tMargin + rHeight - (amplitude - VerticalMin) * ppY - 1;
+        }
+
+        /// <summary>
+        /// The average trace is drawn stretched about MinAverage by averageScale, which is 1 unless
+        /// auto-scale average is on. AveData keeps the real sums.
+        /// </summary>
+        private int AverageRow(int i)
+        {
+            return AmplitudeRow((int)(MinAverage + (AveData[i] / NumReadings - MinAverage) * averageScale));
+        }
+
+        /// <summary>
+        /// Reads one full sweep, decoded as GetTrace does but without calOffset, and takes its
+        /// lowest bin as the noise floor. calOffset brings that floor down to -61 dBm, by at most
+        /// MAX_CAL_OFFSET. With no report back the analyzer stays uncalibrated.
+        /// </summary>
+        private void Calibrate()
+        {
+            int floor = MAX_AMPL;
+            bool bReport = false;
+            for (int j = 0; j < 12; j++)
+                if (analyzer.GetFeature((byte)0x00))
+                {
+                    bReport = true;
+                    int i = analyzer.Features.ReportBuf[1];
+                    for (int k = 2; (k < analyzer.Features.RptByteLen) && (i < POINTS_PER_TRACE); k++, i++)
+                        floor = Math.Min(floor, (int)((analyzer.Features.ReportBuf[k] * 0.95) + REAL_MIN_AMPL));
+                }
+            if (!bReport)
+                return;
+            calOffset = Math.Max(0, Math.Min(MAX_CAL_OFFSET, floor - REAL_MIN_AMPL));
+            bCalibrated = true;
+        }
+
+        /// <summary>
+        /// Adds the displayed sweep to the history (average sums and maxima), places the three
+        /// traces and appends the sweep to the recording while one is made.
+        /// </summary>
+        private void ProcessData()
+        {
+            int i;
+            NumReadings++;
+            MaxAverage = long.MinValue;
+            MinAverage = long.MaxValue;
+            for (i = 0; i < POINTS_PER_TRACE; i++)
+            {
+                AveData[i] += RawData[i];
+                if (RawData[i] > MaxData[i])
+                    MaxData[i] = RawData[i];
+                MaxAverage = Math.Max(MaxAverage, AveData[i] / NumReadings);
+                MinAverage = Math.Min(MinAverage, AveData[i] / NumReadings);
+            }
+            averageScale = 1;
+            if (scaleAverageFlag && (MaxAverage - MinAverage < SCALE_AVERAGE_AMPL_RANGE))
+                averageScale = (float)SCALE_AVERAGE_AMPL_RANGE / Math.Max(1, MaxAverage - MinAverage);
+
+            for (i = 0; i < POINTS_PER_TRACE; i++)
+            {
+                dataTrace[i].Y = AmplitudeRow(RawData[i]);
+                maxTrace[i].Y = AmplitudeRow(MaxData[i]);
+                aveTrace[i].Y = AverageRow(i);
+            }
+
+            if (logDataEnabled)
+            {
+                for (i = 0; i < POINTS_PER_TRACE; i++)
+                    logWriter.Write(RawData[i].ToString() + ",");
+                logWriter.WriteLine();
+                logNumberOfLines++;
+                if (++logCounter >= logFlush)
+                {
+                    logWriter.Flush();
+                    logCounter = 0;
+                }
+            }
         }
 
         private void DrawMainBox(Graphics g)
@@ -2487,8 +2577,37 @@ namespace Cypress
             UpdateSpectrogram();
         }
 
+        /// <summary>
+        /// Adds each acquisition into the current spectrogram line as the maximum or the mean of
+        /// the line's acquisitions. A finished line is painted into its strip and the ring moves
+        /// on, so the newest line is drawn at the bottom.
+        /// </summary>
         private void UpdateSpectrogram()
         {
+            spectroAcquisitionCount++;
+            for (int i = 0; i < POINTS_PER_TRACE; i++)
+            {
+                // While the line is open, the average method holds the running sum.
+                if (spectroAcquisitionCount == 1)
+                    spectroData[currentBitmap, i] = RawData[i];
+                else if (spectroDataMethod == SPECTRO_AVERAGE_DATA)
+                    spectroData[currentBitmap, i] += RawData[i];
+                else if (RawData[i] > spectroData[currentBitmap, i])
+                    spectroData[currentBitmap, i] = RawData[i];
+            }
+            if (spectroAcquisitionCount < acquisitionsPerSpectroLine)
+                return;
+
+            if (spectroDataMethod == SPECTRO_AVERAGE_DATA)
+                for (int i = 0; i < POINTS_PER_TRACE; i++)
+                    spectroData[currentBitmap, i] /= spectroAcquisitionCount;
+            PaintSpectroLine(currentBitmap);
+            currentBitmap = (currentBitmap + 1) % CySaPanel.NUM_SPECTRO_BITMAPS;
+            Graphics g = Graphics.FromImage(SpectroBitmap[currentBitmap]);
+            g.Clear(this.BackColor);
+            g.Dispose();
+            spectroData[currentBitmap, 0] = 0;
+            spectroAcquisitionCount = 0;
         }
 
         private void CySaPanel_SizeChanged(object sender, EventArgs e)

@@ -995,6 +995,66 @@ namespace SaPanelTest
             SaveColorScheme(this.colorSchemeComboBox.Text);
         }
 
+        /// <summary>
+        /// Asks for a new scheme name in the scheme folder, saves the current look under it and
+        /// selects it, listing it first if it is new.
+        /// </summary>
+        private void saveSchemeAsButton_Click(object sender, System.EventArgs e)
+        {
+            SaveFileDialog saveDialog = new SaveFileDialog();
+            saveDialog.InitialDirectory = configFolder;
+            saveDialog.Title = "Save Color Scheme As";
+            saveDialog.Filter = "Color Schemes (*.txt)|*.txt";
+            saveDialog.DefaultExt = "txt";
+            if (saveDialog.ShowDialog() == DialogResult.OK)
+            {
+                string name = Path.GetFileNameWithoutExtension(saveDialog.FileName);
+                SaveColorScheme(name);
+                if (colorSchemeComboBox.FindStringExact(name) < 0)
+                    colorSchemeComboBox.Items.Add(name);
+                CurrentColorScheme = name;
+            }
+            saveDialog.Dispose();
+        }
+
+        /// <summary>
+        /// The nine entries of timeScaleComboBox, 2 minutes to 24 hours, stand for these
+        /// acquisitions per spectrogram line (see CySaPanel.SpectroTimeScale).
+        /// </summary>
+        private static readonly int[] spectroTimeScales = { 5, 15, 45, 75, 150, 300, 900, 1800, 3600 };
+
+        /// <summary>
+        /// A value that is in none of the entries leaves the list unselected and reads back
+        /// unchanged.
+        /// </summary>
+        public int SpectroTimeScale
+        {
+            get
+            {
+                if (timeScaleComboBox.SelectedIndex >= 0)
+                    return spectroTimeScales[timeScaleComboBox.SelectedIndex];
+                return spectroTimeScale;
+            }
+            set
+            {
+                spectroTimeScale = value;
+                timeScaleComboBox.SelectedIndex = Array.IndexOf(spectroTimeScales, value);
+            }
+        }
+
+        public int SpectroDataAcqusitionMethod
+        {
+            get
+            {
+                return averageSpectroButton.Checked ? CySaPanel.SPECTRO_AVERAGE_DATA : CySaPanel.SPECTRO_MAX_DATA;
+            }
+            set
+            {
+                averageSpectroButton.Checked = (value == CySaPanel.SPECTRO_AVERAGE_DATA);
+                maxSpectroButton.Checked = !averageSpectroButton.Checked;
+            }
+        }
+
     }
 
 }

@@ -515,6 +515,69 @@ namespace SaPanelTest
 			if(!readOnlyDirectory) saveSchemeButton.Enabled = true;
 			currentSaPanel.WifiRangeThickness = (float) wifiRangeThicknessControl.Value;
 		}
+        /// <summary>
+        /// Every shortcut combo box holds the same list, "None", "Ins", "Del", "F1" ... "Alt F12".
+        /// Each entry, without its spaces, names a Shortcut value; "Alt Backspace" is AltBksp. No
+        /// selection reads as Shortcut.None.
+        /// </summary>
+        private System.Windows.Forms.Shortcut GetShortcutFromSelectedIndex(int index)
+        {
+            if (index < 0)
+                return Shortcut.None;
+            return ParseShortcut(dataVisibleComboBox.Items[index].ToString().Replace(" ", "").Replace("Backspace", "Bksp"));
+        }
+
+        /// <summary>
+        /// The inverse of GetShortcutFromSelectedIndex. A shortcut missing from the list gives -1,
+        /// no selection.
+        /// </summary>
+        private int GetSelectedIndexFromShortcut(System.Windows.Forms.Shortcut shortcut)
+        {
+            for (int i = 0; i < dataVisibleComboBox.Items.Count; i++)
+                if (GetShortcutFromSelectedIndex(i) == shortcut)
+                    return i;
+            return -1;
+        }
+
+        /// <summary>
+        /// Reads back the enum name that MainForm's SaveConfig writes, for example "CtrlD". A name
+        /// that is no Shortcut throws.
+        /// </summary>
+        public System.Windows.Forms.Shortcut ParseShortcut(string name)
+        {
+            return (System.Windows.Forms.Shortcut)Enum.Parse(typeof(System.Windows.Forms.Shortcut), name);
+        }
+
+        /// <summary>
+        /// Puts every shortcut back to the one its menu item starts with in MainForm's designer
+        /// code.
+        /// </summary>
+        private void resetDefaultsButton_Click(object sender, System.EventArgs e)
+        {
+            DataTraceVisibleShortcut = Shortcut.CtrlD;
+            AveTraceVisibleShortcut = Shortcut.CtrlA;
+            MaxTraceVisibleShortcut = Shortcut.CtrlM;
+            MarkerVisibleShortcut = Shortcut.CtrlShiftM;
+            HighAmpVisibleShortcut = Shortcut.CtrlShiftH;
+            RunShortcut = Shortcut.CtrlR;
+            StopShortcut = Shortcut.CtrlS;
+            ClearShortcut = Shortcut.CtrlX;
+            ContinueRecordingShortcut = Shortcut.None;
+            MarkerLeft1Shortcut = Shortcut.CtrlH;
+            MarkerRight1Shortcut = Shortcut.CtrlJ;
+            MarkerLeft5Shortcut = Shortcut.CtrlShiftH;
+            MarkerRight5Shortcut = Shortcut.CtrlShiftJ;
+            HighAmpUpShortcut = Shortcut.CtrlY;
+            HighAmpDownShortcut = Shortcut.CtrlU;
+            StopRecordingShortcut = Shortcut.None;
+            RestartRecordingShortcut = Shortcut.None;
+            FastForwardRecordingShortcut = Shortcut.None;
+            DisplayWifiChannelsShortcut = Shortcut.CtrlShiftW;
+            DisplayFrequenciesShortcut = Shortcut.CtrlShiftF;
+            AnalyzerViewShortcut = Shortcut.F1;
+            SpectroViewShortcut = Shortcut.F2;
+        }
+
         public System.Windows.Forms.Shortcut AnalyzerViewShortcut
         {
             get { return GetShortcutFromSelectedIndex(analyzerViewComboBox.SelectedIndex); }

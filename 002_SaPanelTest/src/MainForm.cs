@@ -1713,10 +1713,10 @@ namespace SaPanelTest
         private void printPreviewMenuItem_Click(object sender, System.EventArgs e)
         {
             // Does not update until graph is redrawn
-            bool restart = cySaPanel1.IsRunning;
+            bool restart = currentPanel.IsRunning;
             if (restart == true)
             {
-                cySaPanel1.Stop();
+                currentPanel.Stop();
             }
             printPreviewDialog1.ClientSize = new Size(400, 500);
             printPreviewDialog1.Document = printDocument1;
@@ -1795,9 +1795,9 @@ namespace SaPanelTest
         private void markerRight5MenuItem_Click(object sender, System.EventArgs e)
         {
             // The five-step move is taken only if it lands strictly below StopFreq.
-            if (cySaPanel1.MarkerFreq + 5 < cySaPanel1.StopFreq)
+            if (currentPanel.MarkerFreq + 5 < currentPanel.StopFreq)
             {
-                cySaPanel1.MarkerFreq += 5;
+                currentPanel.MarkerFreq += 5;
             }
         }
 

@@ -155,6 +155,55 @@ public class ProgramTests : IDisposable
     }
 
     [Fact]
+    public void CancelAfterDeletingTheSelectedSchemeKeepsTheGraph()
+    {
+        Preferences saver = new Preferences();
+        saver.ConfigFolder = folder;
+        saver.SaPanel = new CySaPanel();
+        Call(saver, "SaveColorScheme", "Default");
+        saver.GraphColor = Color.Black;
+        Call(saver, "SaveColorScheme", "Night");
+
+        MainForm form = new MainForm();
+        Preferences prefs = Field<Preferences>(form, "prefs");
+        prefs.ConfigFolder = folder;
+        prefs.CurrentColorScheme = "Night";
+        CySaPanel panel = Field<CySaPanel>(form, "currentPanel");
+        // Delete's confirmation is answered Yes by one timer; the other presses Delete, then Cancel.
+        Timer answer = new Timer();
+        answer.Interval = 200;
+        answer.Tick += delegate
+        {
+            Form question = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Confirm Delete");
+            if (question != null)
+                question.DialogResult = DialogResult.Yes;
+        };
+        bool deleted = false;
+        Timer steps = new Timer();
+        steps.Interval = 300;
+        steps.Tick += delegate
+        {
+            if (deleted)
+                prefs.DialogResult = DialogResult.Cancel;
+            else if (prefs.Visible)
+            {
+                deleted = true;
+                Call(prefs, "deleteSchemeButton_Click", null, EventArgs.Empty);
+            }
+        };
+        answer.Start();
+        steps.Start();
+
+        Call(form, "prefsMenuItem_Click", null, EventArgs.Empty);
+        answer.Stop();
+        steps.Stop();
+
+        Assert.False(File.Exists(Path.Combine(folder, "Night.txt")));
+        Assert.Equal(Color.Black, panel.GraphBackColor);
+        Assert.NotEqual("Night", prefs.CurrentColorScheme);
+    }
+
+    [Fact]
     public void ConfigWrittenAtExitIsReadAtStart()
     {
         MainForm form = new MainForm();

@@ -2102,8 +2102,9 @@ namespace SaPanelTest
                 analyzerViewMenuItem.Shortcut = analyzerViewMenuShortcut;
                 spectroViewMenuItem.Shortcut = spectroViewMenuShortcut;
 
-                // Finally, revert to the scheme that was running when we entered...
-                prefs.CurrentSchemeIndex = currentSchemeIndex;
+                // Finally, revert to the scheme that was running when we entered, by name, since
+                // a scheme deleted in the dialog leaves its old index out of range...
+                prefs.CurrentColorScheme = currentColorScheme;
                 // Returning here skips UpdateToolTips and UpdatePanelColorSchemes, so a cancel
                 // leaves the tooltips and the other tabs untouched.
                 return;

@@ -204,6 +204,88 @@ public class ProgramTests : IDisposable
     }
 
     [Fact]
+    public void StatusPassesRunOnTheFormsThreadAndEndWithIt()
+    {
+        MainForm form = new MainForm();
+        SetField(form, "baseDirectory", folder);
+        Label present = Field<Label>(form, "donglePresentLabel");
+        bool? offThread = null;
+        // With no analyzer, the status thread's first pass hides the analyzer icon.
+        present.VisibleChanged += delegate
+        {
+            if (!present.Visible && offThread == null)
+                offThread = form.InvokeRequired;
+        };
+        form.Show();
+        DateTime until = DateTime.Now.AddSeconds(5);
+        while (offThread == null && DateTime.Now < until)
+            Application.DoEvents();
+        form.Close();
+        System.Threading.Thread status = Field<System.Threading.Thread>(form, "tStatus");
+        until = DateTime.Now.AddSeconds(5);
+        while (status.IsAlive && DateTime.Now < until)
+            Application.DoEvents();
+
+        Assert.False(offThread ?? true);
+        Assert.False(status.IsAlive);
+    }
+
+    [Fact]
+    public void PlaybackTabLeavesTheLiveCaptureAndItsRecordingAlone()
+    {
+        string sweeps = Path.Combine(folder, "sweeps.txt");
+        File.WriteAllText(sweeps, string.Join(",", Enumerable.Repeat(20, 86)) + "\n");
+        Environment.SetEnvironmentVariable("ANALYZER_SWEEPS", sweeps);
+        try
+        {
+            MainForm form = new MainForm();
+            CySaPanel live = Field<CySaPanel>(form, "cySaPanel1");
+            CreateLogForm logForm = Field<CreateLogForm>(form, "logForm");
+            logForm.LogFolder = folder;
+            live.Run();
+            // Start Recording is pressed in the dialog, and the preview is closed, after any
+            // message it shows.
+            Timer close = new Timer();
+            close.Interval = 300;
+            close.Tick += delegate
+            {
+                if (logForm.Visible)
+                    Call(logForm, "startButton_Click", null, EventArgs.Empty);
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f != logForm);
+                if (top != null)
+                    top.DialogResult = DialogResult.Cancel;
+            };
+            close.Start();
+            Call(form, "newLogMenuItem_Click", null, EventArgs.Empty);
+            Assert.True(live.LogDataEnabled);
+
+            // A recording opened into its own tab, as OpenLogFile adds it, and paused.
+            string recording = Path.Combine(folder, "recording.csv");
+            File.WriteAllLines(recording, new[] { "Wi-Spy Recording Created,now", "Description,", "", "2400,", "-50," });
+            CySaPanel player = new CySaPanel();
+            Assert.True(player.LoadLogFile(recording));
+            Crownwood.Magic.Controls.TabPage tab = new Crownwood.Magic.Controls.TabPage();
+            Crownwood.Magic.Controls.TabControl tabs = Field<Crownwood.Magic.Controls.TabControl>(form, "tabControl1");
+            tabs.TabPages.Add(tab);
+            tab.Controls.Add(player);
+            tabs.SelectedTab = tab;
+
+            Call(form, "printPreviewMenuItem_Click", null, EventArgs.Empty);
+            close.Stop();
+            Assert.True(live.IsRunning);
+            Assert.False(player.IsRunning);
+
+            Call(form, "stopLogMenuItem_Click", null, EventArgs.Empty);
+            Assert.False(live.LogDataEnabled);
+            live.Stop();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("ANALYZER_SWEEPS", null);
+        }
+    }
+
+    [Fact]
     public void ConfigWrittenAtExitIsReadAtStart()
     {
         MainForm form = new MainForm();

@@ -62,6 +62,7 @@ namespace SaPanelTest {
 	  
 	  SolidBrush ColorBrush = new SolidBrush(centerColor);
 	  g.FillRectangle(ColorBrush, center);
+	  ColorBrush.Dispose();
   
 	  Pen pen = new Pen(Color.Black);
 	  g.DrawRectangle(pen, center);
@@ -79,6 +80,7 @@ namespace SaPanelTest {
 	  a = new Point(r.Width - 7, r.Height / 2);
 	  b = new Point(r.Width - 7, r.Height / 2 + 1);
 	  g.DrawLine(pen, a, b);
+	  pen.Dispose();
 
 	  pen = new Pen(SystemColors.ControlDark);
 	  // Dark and light lines one pixel apart form an etched separator between the swatch and the
@@ -86,11 +88,13 @@ namespace SaPanelTest {
 	  a = new Point(r.Width - 12, 4);
 	  b = new Point(r.Width - 12, r.Height - 5);
 	  g.DrawLine(pen, a, b);
+	  pen.Dispose();
 
 	  pen = new Pen(SystemColors.ControlLightLight);
 	  a = new Point(r.Width - 11, 4);
 	  b = new Point(r.Width - 11, r.Height - 5);
 	  g.DrawLine(pen, a, b);
+	  pen.Dispose();
 	}	
   }
 

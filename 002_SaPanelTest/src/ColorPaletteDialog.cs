@@ -116,8 +116,10 @@ namespace SaPanelTest
 	  FormBorderStyle = FormBorderStyle.FixedDialog;
 	  MinimizeBox = MaximizeBox = ControlBox = false;
 	  ShowInTaskbar = false;
-	  // Location is set right after, so the final position is always x, y.
+	  // Location is set right after, and a manual start position keeps it, so the final
+	  // position is always x, y.
 	  CenterToScreen();
+	  StartPosition = FormStartPosition.Manual;
 	  Location = new Point(x, y);
 
 	  BuildPalette();
@@ -256,6 +258,9 @@ namespace SaPanelTest
 	  g.DrawLine(pen1, topLeft, botLeft);
 	  g.DrawLine(pen2, topRight, botRight);
 	  g.DrawLine(pen2, botLeft, botRight);
+	  pen1.Dispose();
+	  pen2.Dispose();
+	  g.Dispose();
 	}
 
 	/// <summary>

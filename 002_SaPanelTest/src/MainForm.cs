@@ -1262,8 +1262,9 @@ namespace SaPanelTest
 
         /// <summary>
         /// This loop runs for the life of the program on the low-priority background thread started
-        /// in Form1_Load, polling every 100 ms. It reads currentPanel on every pass, so a tab
-        /// switch takes effect on the next poll.
+        /// in Form1_Load, polling every 100 ms. Each pass runs on the form's thread, since it
+        /// touches the controls, and reads currentPanel, so a tab switch takes effect on the next
+        /// poll. The loop ends once the form is gone.
         /// </summary>
         private void StatusThread()
         {
@@ -1271,119 +1272,131 @@ namespace SaPanelTest
             // -1 matches no DisplayStyle, so the menu checks are synced on the first pass.
             int oldDisplayStyle = -1;
 
-            // Loop indefinitely
-            while (true)
+            // Loop until the form is gone
+            while (!IsDisposed)
             {
-                // Here we want to update the progress bar and the label informing us how much of the logged data has been read.
-                // Don't do this if we are currently viewing real-time data...
-                if (currentPanel.IsRealTime != true)
+                try
                 {
-                    // Usually when we load a file it is paused at the starting point. But after the progress bar displays, if
-                    // we are performing reads at high speed, then the progress bar may already be out of date on the first poll...
-                    tLength = currentPanel.LogFileTimeLength;
-                    // A length of zero means no recording length is known yet. The check also
-                    // keeps the division below from dividing by zero.
-                    if (tLength != 0)
-                    {
-                        
-                        // For fast forwarding, make sure the file has not finished playing...
-                        t = currentPanel.CurrentLogFileTime;
-                        if (t < tLength)
+                    // Until the form's window exists on its own thread there is nothing to update.
+                    if (InvokeRequired)
+                        Invoke(new MethodInvoker(delegate
                         {
-                            // This is the whole-number percentage played, truncated. For example,
-                            // 4,500 ms into an 18,000 ms recording gives 450,000 / 18,000 = 25.
-                            logProgress.Value = (t * 100) / tLength;
-                        }
-                        else
-                        {
-                            // Fast-forwarding stops when the file has completed...
-                            logProgress.Value = 100;
-                            // The play button is released as well, so a recording that has reached
-                            // its end is not shown as still playing.
-                            fastForwardLogButton.Pushed = false;
-                            playMenuButton.Pushed = false;
-                        }
-                    }
-                    else
-                    {
-                        logProgress.Value = 0;
-                    }
-                }
+                            // Here we want to update the progress bar and the label informing us how much of the logged data has been read.
+                            // Don't do this if we are currently viewing real-time data...
+                            if (currentPanel.IsRealTime != true)
+                            {
+                                // Usually when we load a file it is paused at the starting point. But after the progress bar displays, if
+                                // we are performing reads at high speed, then the progress bar may already be out of date on the first poll...
+                                tLength = currentPanel.LogFileTimeLength;
+                                // A length of zero means no recording length is known yet. The check also
+                                // keeps the division below from dividing by zero.
+                                if (tLength != 0)
+                                {
 
-                // Update the status bar to reflect the state of the dongle.
-                if (cySaPanel1.DevicePresent)
+                                    // For fast forwarding, make sure the file has not finished playing...
+                                    t = currentPanel.CurrentLogFileTime;
+                                    if (t < tLength)
+                                    {
+                                        // This is the whole-number percentage played, truncated. For example,
+                                        // 4,500 ms into an 18,000 ms recording gives 450,000 / 18,000 = 25.
+                                        logProgress.Value = (t * 100) / tLength;
+                                    }
+                                    else
+                                    {
+                                        // Fast-forwarding stops when the file has completed...
+                                        logProgress.Value = 100;
+                                        // The play button is released as well, so a recording that has reached
+                                        // its end is not shown as still playing.
+                                        fastForwardLogButton.Pushed = false;
+                                        playMenuButton.Pushed = false;
+                                    }
+                                }
+                                else
+                                {
+                                    logProgress.Value = 0;
+                                }
+                            }
+
+                            // Update the status bar to reflect the state of the dongle.
+                            if (cySaPanel1.DevicePresent)
+                            {
+                                // Show it present
+                                if (donglePresent == false)
+                                {
+                                    // donglePresent starts true, so this branch runs only after the device has
+                                    // once been seen missing. Calling Run on cySaPanel1 resumes real-time
+                                    // capture when the device comes back.
+                                    donglePresentLabel.Show();
+                                    cySaPanel1.Run();
+                                    donglePresent = true;
+                                }
+
+                                // Need to also display the file length for Real-Time Mode
+                                // But we want to update the bar for direct read speed...
+                                if (currentPanel.LogDataEnabled == true)
+                                {
+                                    // LogFileTimeLength is in milliseconds. Below 60,000 the length is shown
+                                    // in seconds, otherwise in minutes. For example, 45,000 gives "45.00 sec"
+                                    // and 90,000 gives "1.50 min"; "F" uses the culture's default number of
+                                    // decimals.
+                                    float time = currentPanel.LogFileTimeLength;
+                                    if (time < 60000.0f)
+                                    {
+                                        statusBarPanelLength.Text = (time / 1000.0f).ToString("F") + " sec";
+                                    }
+                                    else
+                                    {
+                                        statusBarPanelLength.Text = (time / 60000.0f).ToString("F") + " min";
+                                    }
+
+                                    // While recording, the length text counts up and the progress bar is held
+                                    // at zero.
+                                    logProgress.Value = 0;
+                                }
+                            }
+                            else
+                            {
+                                // No dongle to hanging around...
+                                if (donglePresent)
+                                {
+                                    donglePresentLabel.Hide();
+                                    donglePresent = false;
+                                }
+                            }
+
+                            // Make sure the spectrum view menu is correct
+                            // This could also mean chaning the menu item if the user closes
+                            // while the older dispaly setting is in play...
+                            if (oldDisplayStyle != currentPanel.DisplayStyle)
+                            {
+                                // Update & set the radio buttons for the menu
+                                oldDisplayStyle = currentPanel.DisplayStyle;
+                                // DisplayStyle 0 is the frequency axis and any other value is the Wi-Fi
+                                // channel view. This matches the two menu handlers, which set 0 and 1.
+                                if (oldDisplayStyle == 0)
+                                {
+                                    // Then a change to frequency mode
+                                    wifiChannelStatusMenuItem.Checked = false;
+                                    displayFrequencyMenuItem.Checked = true;
+                                }
+                                else
+                                {
+                                    // Then a change to channel status mode
+                                    wifiChannelStatusMenuItem.Checked = true;
+                                    displayFrequencyMenuItem.Checked = false;
+                                }
+                            }
+                        }));
+                }
+                catch (InvalidOperationException) when (!IsHandleCreated)
                 {
-                    // Show it present
-                    if (donglePresent == false)
-                    {
-                        // donglePresent starts true, so this branch runs only after the device has
-                        // once been seen missing. Calling Run on cySaPanel1 resumes real-time
-                        // capture when the device comes back.
-                        donglePresentLabel.Show();
-                        cySaPanel1.Run();
-                        donglePresent = true;
-                    }
-
-                    // Need to also display the file length for Real-Time Mode
-                    // But we want to update the bar for direct read speed...
-                    if (currentPanel.LogDataEnabled == true)
-                    {
-                        // LogFileTimeLength is in milliseconds. Below 60,000 the length is shown
-                        // in seconds, otherwise in minutes. For example, 45,000 gives "45.00 sec"
-                        // and 90,000 gives "1.50 min"; "F" uses the culture's default number of
-                        // decimals.
-                        float time = currentPanel.LogFileTimeLength;
-                        if (time < 60000.0f)
-                        {
-                            statusBarPanelLength.Text = (time / 1000.0f).ToString("F") + " sec";
-                        }
-                        else
-                        {
-                            statusBarPanelLength.Text = (time / 60000.0f).ToString("F") + " min";
-                        }
-
-                        // While recording, the length text counts up and the progress bar is held
-                        // at zero.
-                        logProgress.Value = 0;
-                    }
+                    // The form has closed.
+                    return;
                 }
-                else
-                {
-                    // No dongle to hanging around...
-                    if (donglePresent)
-                    {
-                        donglePresentLabel.Hide();
-                        donglePresent = false;
-                    }
-                }
-
-                // Make sure the spectrum view menu is correct
-                // This could also mean chaning the menu item if the user closes
-                // while the older dispaly setting is in play...
-                if (oldDisplayStyle != currentPanel.DisplayStyle)
-                {
-                    // Update & set the radio buttons for the menu
-                    oldDisplayStyle = currentPanel.DisplayStyle;
-                    // DisplayStyle 0 is the frequency axis and any other value is the Wi-Fi
-                    // channel view. This matches the two menu handlers, which set 0 and 1.
-                    if (oldDisplayStyle == 0)
-                    {
-                        // Then a change to frequency mode
-                        wifiChannelStatusMenuItem.Checked = false;
-                        displayFrequencyMenuItem.Checked = true;
-                    }
-                    else
-                    {
-                        // Then a change to channel status mode
-                        wifiChannelStatusMenuItem.Checked = true;
-                        displayFrequencyMenuItem.Checked = false;
-                    }
-                }
-                
 
                 // Sleep the thread for a bit
                 Thread.Sleep(100);
-            } // Infinite while
+            } // while the form exists
         }
 
         private void setDefaultPrefs()
@@ -1688,6 +1701,7 @@ namespace SaPanelTest
             // it.
             int height = (int)titleFont.GetHeight(e.Graphics);
             e.Graphics.DrawString(title, titleFont, Brushes.Black, (float)left, (float)top);
+            titleFont.Dispose();
 
             Rectangle destination = new Rectangle();
             destination.X = left;
@@ -1924,10 +1938,10 @@ namespace SaPanelTest
         {
             try
             {
-                // A relative path resolves against the process's current directory, not
-                // baseDirectory. Process.Start opens the document with whatever program is
-                // registered for .pdf. Any failure is reported with its stack trace.
-                Process.Start("..\\Docs\\Wi-Spy_User_Guide.pdf");
+                // The guide lies in the Docs folder beside the program's folder, wherever the
+                // process was started from. Process.Start opens the document with whatever
+                // program is registered for .pdf. Any failure is reported with its stack trace.
+                Process.Start(parentDirectory + @"\Docs\Wi-Spy_User_Guide.pdf");
             }
             catch(Exception ex)
             {
@@ -2534,10 +2548,11 @@ namespace SaPanelTest
             loadHash.Add("LogCount", 38); 
             loadHash.Add("ImagesFolder", 39);
 
+            StreamReader wConfig = null;
             try
             {
                 // load the config file
-                StreamReader wConfig = new StreamReader(baseDirectory + @"\config.txt");
+                wConfig = new StreamReader(baseDirectory + @"\config.txt");
 
                 //parse the config file
                 while ((confLine = wConfig.ReadLine()) != null)
@@ -2732,13 +2747,18 @@ namespace SaPanelTest
                             break;
                     }
                 }
-                wConfig.Close();
             }
             catch (Exception exc)
             {
                 // A parse or I/O error ends loading without a message. The string is not used
                 // anywhere.
                 String e = exc.ToString();
+            }
+            finally
+            {
+                // The file is closed even when a line fails to parse, so SaveConfig can replace it.
+                if (wConfig != null)
+                    wConfig.Close();
             }
 
 
@@ -2786,9 +2806,9 @@ namespace SaPanelTest
                 logForm.ShowDialog();
                 if (logForm.DialogResult == DialogResult.OK)
                 {
-                        currentPanel.LogDescription = logForm.LogDescription;
+                        cySaPanel1.LogDescription = logForm.LogDescription;
                 // If log file can't be opened for some reason, do nothing but update the button...
-                    if (currentPanel.CreateLogFile(logForm.LogFilePath) == false)
+                    if (cySaPanel1.CreateLogFile(logForm.LogFilePath) == false)
                     {
                         loggingMenuButton.Pushed = false;
                         return;
@@ -2803,7 +2823,7 @@ namespace SaPanelTest
             }
             else
             {   // If is no more than a file append...
-                currentPanel.AppendLogFile();
+                cySaPanel1.AppendLogFile();
             }
 
             loggingMenuButton.Pushed = true;
@@ -2816,7 +2836,8 @@ namespace SaPanelTest
         private void StopLog()
         {
             // Setting the panel to stop creates a MarkerFrequency/TimeDomain pair...
-            currentPanel.StopLogFile();
+            // Recordings are made on the real-time panel, whichever tab is shown.
+            cySaPanel1.StopLogFile();
             loggingMenuButton.Pushed = false;
             // Continue becomes available so that StartLog(false) can append to the same recording.
             continueLogMenuItem.Enabled = true;

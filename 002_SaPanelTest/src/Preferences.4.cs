@@ -125,37 +125,40 @@ namespace SaPanelTest
 		{
 			Cursor = Cursors.WaitCursor;
 			string filename = configFolder + colorSchemeName + ".txt";
-			// Any I/O failure is swallowed. In that case the file may be missing or only partly
-			// written.
+			// An I/O failure is reported, and the file is closed even when writing fails. In that
+			// case the file may be missing or only partly written.
 			try 
 			{
-				StreamWriter stream = File.CreateText(filename);
-				string newLine = "Data," + DataColor.ToString() + "," + dataStyle.ToString() + "," + DataThickness.ToString() + "," + DataTransparency;
-				stream.WriteLine(newLine);
-				newLine = "Average," + AveColor.ToString() + "," + aveStyle.ToString() + "," + AveThickness.ToString() + "," + AveTransparency;
-				stream.WriteLine(newLine);
-				newLine = "Maximum," + MaxColor.ToString() + "," + maxStyle.ToString() + "," + MaxThickness.ToString() + "," + MaxTransparency;
-				stream.WriteLine(newLine);
-				newLine = "HighMark," + HighMarkColor.ToString() + "," + highMarkStyle.ToString() + "," + HighMarkThickness;
-				stream.WriteLine(newLine);
-				newLine = "WifiRange," + WifiRangeColor.ToString() + "," + wifiRangeStyle.ToString() + "," + WifiRangeThickness;
-				stream.WriteLine(newLine);
-				// Marker has no style, so the empty field between the two commas keeps its
-				// thickness at token 6, the same place the loader reads it for other keys. For
-				// example, "Marker,Color [Red],,2" splits into Marker, Color, "", Red, "", "", 2.
-				newLine = "Marker," + MarkerColor.ToString() + ",," + MarkerThickness.ToString();
-				stream.WriteLine(newLine);
-				newLine = "Background," + BackgroundColor.ToString();
-				stream.WriteLine(newLine);
-				newLine = "Graph," + GraphColor.ToString();
-				stream.WriteLine(newLine);
-				newLine = "Grid," + GridColor.ToString();
-				stream.WriteLine(newLine);
-				newLine = "Text," + TextColor.ToString();
-				stream.WriteLine(newLine);
-				stream.Close();
+				using(StreamWriter stream = File.CreateText(filename))
+				{
+					string newLine = "Data," + DataColor.ToString() + "," + dataStyle.ToString() + "," + DataThickness.ToString() + "," + DataTransparency;
+					stream.WriteLine(newLine);
+					newLine = "Average," + AveColor.ToString() + "," + aveStyle.ToString() + "," + AveThickness.ToString() + "," + AveTransparency;
+					stream.WriteLine(newLine);
+					newLine = "Maximum," + MaxColor.ToString() + "," + maxStyle.ToString() + "," + MaxThickness.ToString() + "," + MaxTransparency;
+					stream.WriteLine(newLine);
+					newLine = "HighMark," + HighMarkColor.ToString() + "," + highMarkStyle.ToString() + "," + HighMarkThickness;
+					stream.WriteLine(newLine);
+					newLine = "WifiRange," + WifiRangeColor.ToString() + "," + wifiRangeStyle.ToString() + "," + WifiRangeThickness;
+					stream.WriteLine(newLine);
+					// Marker has no style, so the empty field between the two commas keeps its
+					// thickness at token 6, the same place the loader reads it for other keys. For
+					// example, "Marker,Color [Red],,2" splits into Marker, Color, "", Red, "", "", 2.
+					newLine = "Marker," + MarkerColor.ToString() + ",," + MarkerThickness.ToString();
+					stream.WriteLine(newLine);
+					newLine = "Background," + BackgroundColor.ToString();
+					stream.WriteLine(newLine);
+					newLine = "Graph," + GraphColor.ToString();
+					stream.WriteLine(newLine);
+					newLine = "Grid," + GridColor.ToString();
+					stream.WriteLine(newLine);
+					newLine = "Text," + TextColor.ToString();
+					stream.WriteLine(newLine);
+					stream.Close();
+				}
 			}
 			catch(Exception ex){
+				MessageBox.Show("Unable to save the " + colorSchemeName + " Color Scheme: " + ex.Message, "Color Scheme Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 			// This runs after the catch, so the cursor is restored even when saving fails.
 			Cursor = Cursors.Default;
@@ -182,7 +185,7 @@ namespace SaPanelTest
 			{
 				readStream = new StreamReader(filename);
 				// A line whose key matches no case is ignored. An exception on any line ends the
-				// whole load, and lines read before it stay applied.
+				// whole load and is reported; lines read before it stay applied.
 				while((str = readStream.ReadLine()) != null)
 				{
 					String[] tokens = str.Split(delimeters);
@@ -367,6 +370,11 @@ namespace SaPanelTest
 							currentSaPanel.WifiRangeStyle = DashStyle.Dot;
 							break;
 							}
+							case "Custom":{
+							WifiRangeStyle = DashStyle.Custom;
+							currentSaPanel.WifiRangeStyle = DashStyle.Custom;
+							break;
+							}
 						}
 						break;
 						}
@@ -403,7 +411,11 @@ namespace SaPanelTest
 					}
 				}
 			}
-			catch(Exception){
+			catch(Exception ex){
+				MessageBox.Show("Unable to load the " + colorSchemeComboBox.SelectedItem + " Color Scheme: " + ex.Message, "Color Scheme Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				// The panel does not match the file, so saving stays possible.
+				if(!readOnlyDirectory) saveSchemeButton.Enabled = true;
+				return;
 			}
 			finally
 			{

@@ -220,5 +220,8 @@ public class PanelTests : IDisposable
         int bottom = 30 + 119 * Field<int>(panel, "spectroPpY");
         Assert.Equal(expected.ToArgb(), panel.GraphBitMap.GetPixel(panel.LeftMargin + 1, bottom).ToArgb());
         Assert.Equal(-30, Field<int[,]>(panel, "spectroData")[1, 0]);
+
+        // A panel too low for the strips is laid out without them.
+        Sized(new CySaPanel()).Size = new Size(685, 150);
     }
 }

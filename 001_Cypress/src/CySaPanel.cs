@@ -166,6 +166,9 @@ namespace Cypress
         public int mouseY;
         private int highMarkY;
         private int dataAcquisitionCount = 0;
+        // Held while the traces, the spectrogram strips and the frame bitmap are written or drawn,
+        // since the listen thread and the form's thread both do so.
+        private readonly object plotLock = new object();
 
         //Wi-Spy specifics:
         private int wifiChannelSelected = -1;  //means nothing is selected
@@ -427,6 +430,9 @@ namespace Cypress
                 try
                 {
                     logTimeStamp = DateTime.Now.ToString();
+                    // A recording still open is ended first, so its lines are written and its
+                    // file is released.
+                    StopLogFile();
                     logWriter = File.CreateText(logFileName);
                     logWriter.WriteLine("Wi-Spy Recording Created," + logTimeStamp);
                     logWriter.WriteLine("Description," + logDescription);
@@ -812,16 +818,20 @@ namespace Cypress
         }
         private void ClearSpectro()
         {
-            Graphics g1 = Graphics.FromImage(SpectroBitmap[0]);
-            for (int i1 = 0; i1 < 120; i1++)
+            lock (plotLock)
             {
-                g1 = Graphics.FromImage(SpectroBitmap[i1]);
-                g1.Clear(this.BackColor);
-                // A zero first bin marks a strip as empty for the repaint in UpdateGridDimensions.
-                spectroData[i1, 0] = 0;
+                Graphics g1 = Graphics.FromImage(SpectroBitmap[0]);
+                for (int i1 = 0; i1 < 120; i1++)
+                {
+                    g1.Dispose();
+                    g1 = Graphics.FromImage(SpectroBitmap[i1]);
+                    g1.Clear(this.BackColor);
+                    // A zero first bin marks a strip as empty for the repaint in UpdateGridDimensions.
+                    spectroData[i1, 0] = 0;
+                }
+                g1.Dispose();
+                spectroAcquisitionCount = 0;
             }
-            g1.Dispose();
-            spectroAcquisitionCount = 0;
         }
 
         public int HighMark
@@ -1334,6 +1344,8 @@ namespace Cypress
                 int Y = 0;
                 if (bDataVisible)
                     Y = RawData[markX];
+                else if (bAveVisible && NumReadings == 0)
+                    Y = REAL_MIN_AMPL;  // where the average is drawn before any reading
                 else if (bAveVisible)
                     Y = (int)Math.Floor((float)AveData[markX] / (float)NumReadings);
                 else if (bMaxVisible)
@@ -1408,6 +1420,9 @@ namespace Cypress
                 Stop();
             try
             {
+                // The reader in use is closed before the file is opened again from the start.
+                if (logReader != null)
+                    logReader.Close();
                 logReader = new StreamReader(logFileName);
                 while (logReader.ReadLine().Length > 0) ;  //goes through the header info
                 logReader.ReadLine(); //discards our header info
@@ -1485,6 +1500,7 @@ namespace Cypress
             }
             catch (Exception)
             {
+                logReader.Close();
                 logReader = null;
                 return false;
             }
@@ -1497,11 +1513,13 @@ namespace Cypress
                 // A file with a header but no data lines is rejected.
                 if (logNumberOfLines == 0)
                 {
+                    logReader.Close();
                     logReader = null;
                     return false;
                 }
                 // The reader is reopened so that playback starts at the first data line, after the
                 // blank separator and the frequency header row.
+                logReader.Close();
                 logReader = new StreamReader(logFileName); //reset back to start
                 while (logReader.ReadLine().Length > 0) ;  //goes through the header info
                 logReader.ReadLine(); //discards our header info
@@ -1514,7 +1532,10 @@ namespace Cypress
             catch (Exception)
             {
                 if (logReader != null)
+                {
+                    logReader.Close();
                     logReader = null;
+                }
                 return false;
             }
             return true;
@@ -1621,83 +1642,87 @@ namespace Cypress
 
         private void UpdateGridDimensions()
         {
-            int w = Width;
-            int h = Height;
-
-            tMargin = TMARGIN;
-
-            // The plot width is rounded down to a whole number of pixels per MHz across 85 MHz,
-            // then to a multiple of xTix. For example, a 464-wide control gives 374 / 85 = 4, so 4
-            // * 85 = 340, and 340 / 17 * 17 = 340, so ppX = 4.
-            rWidth = (w - lMargin - rMargin) / (MAX_F - MIN_F) * (MAX_F - MIN_F);
-            rWidth = rWidth / xTix * xTix;  //truncate division remainder
-
-            // The height is handled the same way over the 35 dB span. For example, a height of 288
-            // gives (288 - 80) / 35 = 5, so 5 * 35 = 175, which is already a multiple of 7, so ppY
-            // = 5.
-            rHeight = (h - TMARGIN - bMargin) / (MAX_AMPL - MIN_AMPL) * (MAX_AMPL - MIN_AMPL);
-            rHeight = rHeight / yTix * yTix;  //truncate division remainder
-
-            ppX = rWidth / (MAX_F - MIN_F);
-            ppY = rHeight / (MAX_AMPL - MIN_AMPL);
-
-            for (int i = 0; i < POINTS_PER_TRACE; i++)
+            lock (plotLock)
             {
-                dataTrace[i].X = i * ppX + lMargin;
-                maxTrace[i].X = dataTrace[i].X;
-                aveTrace[i].X = dataTrace[i].X;
-            }
-            // This row omits the "- 1" that the HighMark setter applies, so the threshold line can
-            // shift by one pixel after a resize.
-            highMarkY = tMargin + rHeight - (highMarkAmpl - VerticalMin) * ppY;
+                int w = Width;
+                int h = Height;
 
-            pathClosureTrace[0].X = ((MAX_F - MIN_F) * ppX) + lMargin;
-            pathClosureTrace[1].X = lMargin;
-            pathClosureTrace[0].Y = tMargin + rHeight;
-            pathClosureTrace[1].Y = pathClosureTrace[0].Y;
+                tMargin = TMARGIN;
 
-            for (int i = 0; i < POINTS_PER_TRACE; i++)
-            {
-                dataTrace[i].X = i * ppX + lMargin;
-                dataTrace[i].Y = AmplitudeRow(RawData[i]);
-                maxTrace[i].X = dataTrace[i].X;
-                maxTrace[i].Y = AmplitudeRow(MaxData[i]);
-                // This assignment leaves the value unchanged.
-                if (maxTrace[i].Y < TMARGIN)
-                    maxTrace[i].Y = maxTrace[i].Y;
-                aveTrace[i].X = dataTrace[i].X;
-                // With no readings yet, the average is drawn at the -61 floor rather than dividing
-                // AveData by zero.
-                if (NumReadings == 0)
-                    aveTrace[i].Y = AmplitudeRow(REAL_MIN_AMPL);
-                else
-                    aveTrace[i].Y = AverageRow(i);
-            }
+                // The plot width is rounded down to a whole number of pixels per MHz across 85 MHz,
+                // then to a multiple of xTix. For example, a 464-wide control gives 374 / 85 = 4, so 4
+                // * 85 = 340, and 340 / 17 * 17 = 340, so ppX = 4.
+                rWidth = (w - lMargin - rMargin) / (MAX_F - MIN_F) * (MAX_F - MIN_F);
+                rWidth = rWidth / xTix * xTix;  //truncate division remainder
 
-            spectroHeight = (h - TMARGIN - bMargin);
-            // The spectrogram height is rounded down to a multiple of 120 so that each of the 120
-            // strip bitmaps gets a whole number of rows. Any height under 120 gives spectroPpY =
-            // 0.
-            spectroHeight = spectroHeight / CySaPanel.NUM_SPECTRO_BITMAPS * CySaPanel.NUM_SPECTRO_BITMAPS;
-            spectroPpY = spectroHeight / CySaPanel.NUM_SPECTRO_BITMAPS;
-            if (SpectroBitmap != null && Width > 0)
-            {
-                for (int i = 0; i < CySaPanel.NUM_SPECTRO_BITMAPS; i++)
+                // The height is handled the same way over the 35 dB span. For example, a height of 288
+                // gives (288 - 80) / 35 = 5, so 5 * 35 = 175, which is already a multiple of 7, so ppY
+                // = 5.
+                rHeight = (h - TMARGIN - bMargin) / (MAX_AMPL - MIN_AMPL) * (MAX_AMPL - MIN_AMPL);
+                rHeight = rHeight / yTix * yTix;  //truncate division remainder
+
+                ppX = rWidth / (MAX_F - MIN_F);
+                ppY = rHeight / (MAX_AMPL - MIN_AMPL);
+
+                for (int i = 0; i < POINTS_PER_TRACE; i++)
                 {
-                    // Every strip is recreated at the new size. Strips with data, other than the
-                    // current one, are repainted from spectroData. A strip whose first bin is 0
-                    // counts as empty and is left blank.
-                    SpectroBitmap[i] = new Bitmap(Width, spectroPpY);
-                    if ((spectroData[i, 0] != 0) && (i != currentBitmap))
-                        PaintSpectroLine(i);
+                    dataTrace[i].X = i * ppX + lMargin;
+                    maxTrace[i].X = dataTrace[i].X;
+                    aveTrace[i].X = dataTrace[i].X;
                 }
+                // This row omits the "- 1" that the HighMark setter applies, so the threshold line can
+                // shift by one pixel after a resize.
+                highMarkY = tMargin + rHeight - (highMarkAmpl - VerticalMin) * ppY;
+
+                pathClosureTrace[0].X = ((MAX_F - MIN_F) * ppX) + lMargin;
+                pathClosureTrace[1].X = lMargin;
+                pathClosureTrace[0].Y = tMargin + rHeight;
+                pathClosureTrace[1].Y = pathClosureTrace[0].Y;
+
+                for (int i = 0; i < POINTS_PER_TRACE; i++)
+                {
+                    dataTrace[i].X = i * ppX + lMargin;
+                    dataTrace[i].Y = AmplitudeRow(RawData[i]);
+                    maxTrace[i].X = dataTrace[i].X;
+                    maxTrace[i].Y = AmplitudeRow(MaxData[i]);
+                    // This assignment leaves the value unchanged.
+                    if (maxTrace[i].Y < TMARGIN)
+                        maxTrace[i].Y = maxTrace[i].Y;
+                    aveTrace[i].X = dataTrace[i].X;
+                    // With no readings yet, the average is drawn at the -61 floor rather than dividing
+                    // AveData by zero.
+                    if (NumReadings == 0)
+                        aveTrace[i].Y = AmplitudeRow(REAL_MIN_AMPL);
+                    else
+                        aveTrace[i].Y = AverageRow(i);
+                }
+
+                spectroHeight = (h - TMARGIN - bMargin);
+                // The spectrogram height is rounded down to a multiple of 120 so that each of the 120
+                // strip bitmaps gets a whole number of rows. Any height under 120 gives spectroPpY =
+                // 0, and the strips are then kept as they are, since a bitmap needs a height.
+                spectroHeight = spectroHeight / CySaPanel.NUM_SPECTRO_BITMAPS * CySaPanel.NUM_SPECTRO_BITMAPS;
+                spectroPpY = spectroHeight / CySaPanel.NUM_SPECTRO_BITMAPS;
+                if (SpectroBitmap != null && Width > 0 && spectroPpY > 0)
+                {
+                    for (int i = 0; i < CySaPanel.NUM_SPECTRO_BITMAPS; i++)
+                    {
+                        // Every strip is recreated at the new size. Strips with data, other than the
+                        // current one, are repainted from spectroData. A strip whose first bin is 0
+                        // counts as empty and is left blank.
+                        SpectroBitmap[i].Dispose();
+                        SpectroBitmap[i] = new Bitmap(Width, spectroPpY);
+                        if ((spectroData[i, 0] != 0) && (i != currentBitmap))
+                            PaintSpectroLine(i);
+                    }
+                }
+                // currentHeight is the frame height that the mouse hit tests and labels use: the trace
+                // grid or the spectrogram.
+                if (displayMode == GRAPH_ONLY)
+                    currentHeight = rHeight;
+                else
+                    currentHeight = spectroHeight;
             }
-            // currentHeight is the frame height that the mouse hit tests and labels use: the trace
-            // grid or the spectrogram.
-            if (displayMode == GRAPH_ONLY)
-                currentHeight = rHeight;
-            else
-                currentHeight = spectroHeight;
         }
 
         /// <summary>
@@ -1730,6 +1755,7 @@ namespace Cypress
                     break;
                 }
             }
+            brush.Dispose();
             g2.Dispose();
         }
 
@@ -1781,39 +1807,42 @@ namespace Cypress
         /// </summary>
         private void ProcessData()
         {
-            int i;
-            NumReadings++;
-            MaxAverage = long.MinValue;
-            MinAverage = long.MaxValue;
-            for (i = 0; i < POINTS_PER_TRACE; i++)
+            lock (plotLock)
             {
-                AveData[i] += RawData[i];
-                if (RawData[i] > MaxData[i])
-                    MaxData[i] = RawData[i];
-                MaxAverage = Math.Max(MaxAverage, AveData[i] / NumReadings);
-                MinAverage = Math.Min(MinAverage, AveData[i] / NumReadings);
-            }
-            averageScale = 1;
-            if (scaleAverageFlag && (MaxAverage - MinAverage < SCALE_AVERAGE_AMPL_RANGE))
-                averageScale = (float)SCALE_AVERAGE_AMPL_RANGE / Math.Max(1, MaxAverage - MinAverage);
-
-            for (i = 0; i < POINTS_PER_TRACE; i++)
-            {
-                dataTrace[i].Y = AmplitudeRow(RawData[i]);
-                maxTrace[i].Y = AmplitudeRow(MaxData[i]);
-                aveTrace[i].Y = AverageRow(i);
-            }
-
-            if (logDataEnabled)
-            {
+                int i;
+                NumReadings++;
+                MaxAverage = long.MinValue;
+                MinAverage = long.MaxValue;
                 for (i = 0; i < POINTS_PER_TRACE; i++)
-                    logWriter.Write(RawData[i].ToString() + ",");
-                logWriter.WriteLine();
-                logNumberOfLines++;
-                if (++logCounter >= logFlush)
                 {
-                    logWriter.Flush();
-                    logCounter = 0;
+                    AveData[i] += RawData[i];
+                    if (RawData[i] > MaxData[i])
+                        MaxData[i] = RawData[i];
+                    MaxAverage = Math.Max(MaxAverage, AveData[i] / NumReadings);
+                    MinAverage = Math.Min(MinAverage, AveData[i] / NumReadings);
+                }
+                averageScale = 1;
+                if (scaleAverageFlag && (MaxAverage - MinAverage < SCALE_AVERAGE_AMPL_RANGE))
+                    averageScale = (float)SCALE_AVERAGE_AMPL_RANGE / Math.Max(1, MaxAverage - MinAverage);
+
+                for (i = 0; i < POINTS_PER_TRACE; i++)
+                {
+                    dataTrace[i].Y = AmplitudeRow(RawData[i]);
+                    maxTrace[i].Y = AmplitudeRow(MaxData[i]);
+                    aveTrace[i].Y = AverageRow(i);
+                }
+
+                if (logDataEnabled)
+                {
+                    for (i = 0; i < POINTS_PER_TRACE; i++)
+                        logWriter.Write(RawData[i].ToString() + ",");
+                    logWriter.WriteLine();
+                    logNumberOfLines++;
+                    if (++logCounter >= logFlush)
+                    {
+                        logWriter.Flush();
+                        logCounter = 0;
+                    }
                 }
             }
         }
@@ -2329,123 +2358,132 @@ namespace Cypress
             {
                 return;
             }
-            try
+            lock (plotLock)
             {
-                Graphics o = this.CreateGraphics();
-                // Each frame is drawn into a fresh off-screen bitmap and then copied to the
-                // control in one step, so partial drawing is never shown.
-                PlotBmap = new Bitmap(Width, Height, o);
-                Graphics g = Graphics.FromImage(PlotBmap);
-
-                //Clear Graph:
-                g.Clear(this.BackColor);
-
-                if (displayMode == GRAPH_ONLY)
+                try
                 {
-                    DrawMainBox(g);
+                    Graphics o = this.CreateGraphics();
+                    // Each frame is drawn into a fresh off-screen bitmap and then copied to the
+                    // control in one step, so partial drawing is never shown.
+                    PlotBmap = new Bitmap(Width, Height, o);
+                    Graphics g = Graphics.FromImage(PlotBmap);
 
-                    //Draw labels and grid:
-                    LabelGraphY(g);
-                    LabelGraphX(g);
-                    DrawGrid(g);
+                    //Clear Graph:
+                    g.Clear(this.BackColor);
 
-                    Pen p = new Pen(maxColor);
-
-
-                    if (bMaxVisible)
+                    if (displayMode == GRAPH_ONLY)
                     {
-                        GraphicsPath maxPath = new GraphicsPath(maxTrace, pTypes);  //create graphics path so we can fill if we want
+                        DrawMainBox(g);
 
-                        if (maxStyle != DashStyle.Custom)
+                        //Draw labels and grid:
+                        LabelGraphY(g);
+                        LabelGraphX(g);
+                        DrawGrid(g);
+
+                        Pen p = new Pen(maxColor);
+
+
+                        if (bMaxVisible)
                         {
-                            p.DashStyle = maxStyle;
-                            p.Width = maxThickness;
-                            g.DrawPath(p, maxPath);
+                            GraphicsPath maxPath = new GraphicsPath(maxTrace, pTypes);  //create graphics path so we can fill if we want
+
+                            if (maxStyle != DashStyle.Custom)
+                            {
+                                p.DashStyle = maxStyle;
+                                p.Width = maxThickness;
+                                g.DrawPath(p, maxPath);
+                            }
+                            else
+                            {
+                                // A custom dash style fills the trace instead of stroking it. The path
+                                // is closed down to the bottom-right corner and back along the
+                                // baseline.
+                                maxPath.AddLine(maxTrace[CySaPanel.POINTS_PER_TRACE - 1], pathClosureTrace[0]);
+                                maxPath.AddLine(pathClosureTrace[0], pathClosureTrace[1]);
+                                maxPath.AddLine(pathClosureTrace[1], maxTrace[0]);
+                                SolidBrush brush = new SolidBrush(Color.FromArgb(maxTransparency, maxColor));
+                                g.FillPath(brush, maxPath);
+                                brush.Dispose();
+                            }
+                            maxPath.Dispose();
                         }
-                        else
+                        if (bAveVisible)
                         {
-                            // A custom dash style fills the trace instead of stroking it. The path
-                            // is closed down to the bottom-right corner and back along the
-                            // baseline.
-                            maxPath.AddLine(maxTrace[CySaPanel.POINTS_PER_TRACE - 1], pathClosureTrace[0]);
-                            maxPath.AddLine(pathClosureTrace[0], pathClosureTrace[1]);
-                            maxPath.AddLine(pathClosureTrace[1], maxTrace[0]);
-                            SolidBrush brush = new SolidBrush(Color.FromArgb(maxTransparency, maxColor));
-                            g.FillPath(brush, maxPath);
-                            brush.Dispose();
+                            GraphicsPath avePath = new GraphicsPath(aveTrace, pTypes);  //create graphics path so we can fill if we want
+
+                            if (aveStyle != DashStyle.Custom)
+                            {
+                                p.Color = aveColor;
+                                p.DashStyle = aveStyle;
+                                p.Width = aveThickness;
+                                g.DrawPath(p, avePath);
+                            }
+                            else
+                            {
+                                avePath.AddLine(aveTrace[CySaPanel.POINTS_PER_TRACE - 1], pathClosureTrace[0]);
+                                avePath.AddLine(pathClosureTrace[0], pathClosureTrace[1]);
+                                avePath.AddLine(pathClosureTrace[1], aveTrace[0]);
+                                SolidBrush brush = new SolidBrush(Color.FromArgb(aveTransparency, aveColor));
+                                g.FillPath(brush, avePath);
+                                brush.Dispose();
+                            }
+                            avePath.Dispose();
                         }
+                        if (bDataVisible)
+                        {
+                            GraphicsPath dataPath = new GraphicsPath(dataTrace, pTypes);  //create graphics path so we can fill if we want
+
+                            if (dataStyle != DashStyle.Custom)
+                            {
+                                p.Color = dataColor;
+                                p.Width = dataThickness;
+                                p.DashStyle = dataStyle;
+                                g.DrawPath(p, dataPath);
+                            }
+                            else
+                            {
+                                dataPath.AddLine(dataTrace[CySaPanel.POINTS_PER_TRACE - 1], pathClosureTrace[0]);
+                                dataPath.AddLine(pathClosureTrace[0], pathClosureTrace[1]);
+                                dataPath.AddLine(pathClosureTrace[1], dataTrace[0]);
+                                SolidBrush brush = new SolidBrush(Color.FromArgb(dataTransparency, dataColor));
+                                g.FillPath(brush, dataPath);
+                                brush.Dispose();
+                            }
+                            dataPath.Dispose();
+                        }
+                        p.Dispose();
+                        DrawHighMarkLine(g);
+
+                        if ((gridStyle == GRID_STYLE_WIFI) && (wifiChannelSelected != -1))
+                            DrawWifiLines(g);
+                        DrawMarker(g);
                     }
-                    if (bAveVisible)
+                    else
                     {
-                        GraphicsPath avePath = new GraphicsPath(aveTrace, pTypes);  //create graphics path so we can fill if we want
-
-                        if (aveStyle != DashStyle.Custom)
+                        for (int i = 0; i < CySaPanel.NUM_SPECTRO_BITMAPS; i++)
                         {
-                            p.Color = aveColor;
-                            p.DashStyle = aveStyle;
-                            p.Width = aveThickness;
-                            g.DrawPath(p, avePath);
+                            // Strips are drawn starting at currentBitmap and wrapping modulo 120,
+                            // which makes the 120 bitmaps act as a ring buffer of time lines.
+                            int idx = (currentBitmap + i) % CySaPanel.NUM_SPECTRO_BITMAPS;
+                            g.DrawImage(SpectroBitmap[idx], 0, tMargin + i * spectroPpY);
                         }
-                        else
-                        {
-                            avePath.AddLine(aveTrace[CySaPanel.POINTS_PER_TRACE - 1], pathClosureTrace[0]);
-                            avePath.AddLine(pathClosureTrace[0], pathClosureTrace[1]);
-                            avePath.AddLine(pathClosureTrace[1], aveTrace[0]);
-                            SolidBrush brush = new SolidBrush(Color.FromArgb(aveTransparency, aveColor));
-                            g.FillPath(brush, avePath);
-                            brush.Dispose();
-                        }
+                        DrawMainBox(g);
+                        LabelGraphX(g);
+                        LabelSpectroY(g);
+                        DrawSpectroLines(g);
+                        if ((gridStyle == GRID_STYLE_WIFI) && (wifiChannelSelected != -1))
+                            DrawWifiLines(g);
                     }
-                    if (bDataVisible)
-                    {
-                        GraphicsPath dataPath = new GraphicsPath(dataTrace, pTypes);  //create graphics path so we can fill if we want
-
-                        if (dataStyle != DashStyle.Custom)
-                        {
-                            p.Color = dataColor;
-                            p.Width = dataThickness;
-                            p.DashStyle = dataStyle;
-                            g.DrawPath(p, dataPath);
-                        }
-                        else
-                        {
-                            dataPath.AddLine(dataTrace[CySaPanel.POINTS_PER_TRACE - 1], pathClosureTrace[0]);
-                            dataPath.AddLine(pathClosureTrace[0], pathClosureTrace[1]);
-                            dataPath.AddLine(pathClosureTrace[1], dataTrace[0]);
-                            SolidBrush brush = new SolidBrush(Color.FromArgb(dataTransparency, dataColor));
-                            g.FillPath(brush, dataPath);
-                            brush.Dispose();
-                        }
-                    }
-                    DrawHighMarkLine(g);
-
-                    if ((gridStyle == GRID_STYLE_WIFI) && (wifiChannelSelected != -1))
-                        DrawWifiLines(g);
-                    DrawMarker(g);
+                    o.DrawImage(PlotBmap, 0, 0);
+                    g.Dispose();
+                    o.Dispose();
+                    // A forced collection after each frame reclaims the per-frame bitmaps, which
+                    // GraphBitMap may have handed out, and the GDI objects of the drawing helpers.
+                    GC.Collect();
                 }
-                else
+                catch (InvalidOperationException) // if we are resizing, often we get an invalid operation exception.  
                 {
-                    for (int i = 0; i < CySaPanel.NUM_SPECTRO_BITMAPS; i++)
-                    {
-                        // Strips are drawn starting at currentBitmap and wrapping modulo 120,
-                        // which makes the 120 bitmaps act as a ring buffer of time lines.
-                        int idx = (currentBitmap + i) % CySaPanel.NUM_SPECTRO_BITMAPS;
-                        g.DrawImage(SpectroBitmap[idx], 0, tMargin + i * spectroPpY);
-                    }
-                    DrawMainBox(g);
-                    LabelGraphX(g);
-                    LabelSpectroY(g);
-                    DrawSpectroLines(g);
-                    if ((gridStyle == GRID_STYLE_WIFI) && (wifiChannelSelected != -1))
-                        DrawWifiLines(g);
                 }
-                o.DrawImage(PlotBmap, 0, 0);
-                // A forced collection after each frame reclaims the per-frame bitmaps and GDI
-                // objects.
-                GC.Collect();
-            }
-            catch (InvalidOperationException) // if we are resizing, often we get an invalid operation exception.  
-            {
             }
         }
 
@@ -2471,9 +2509,9 @@ namespace Cypress
                 }
 
                 dataAcquisitionCount++;
-                // Only every third call (ACQUISITIONS_PER_DISPLAY) replaces RawData and redraws.
-                // The two calls in between only raise RawData bins to any higher reading, so each
-                // displayed sweep is the peak of three acquisitions.
+                // Only every third call (ACQUISITIONS_PER_DISPLAY) redraws. The first call of the
+                // three replaces RawData and the others only raise its bins to any higher reading,
+                // so each displayed sweep is the peak of three acquisitions.
                 if (dataAcquisitionCount % CySaPanel.ACQUISITIONS_PER_DISPLAY == 0)
                 {
                     //Collect data from the Analyzer:
@@ -2488,11 +2526,11 @@ namespace Cypress
                                 for (int k = 2; (k < analyzer.Features.RptByteLen) && (i < POINTS_PER_TRACE); k++)
                                 {
                                     // The report's second byte is the index of the first bin that
-                                    // this report carries. Each following byte becomes one bin as
-                                    // byte * 0.95 - 61 - calOffset, clamped to -61..-30. For
-                                    // example, byte 20 with offset 0 gives (int)(19 - 61) = -42
-                                    // dBm.
-                                    RawData[i] = (int)((analyzer.Features.ReportBuf[k] * 0.95) + REAL_MIN_AMPL - calOffset);
+                                    // this report carries. Each following byte reads as byte *
+                                    // 0.95 - 61 - calOffset, and its bin keeps the higher of that
+                                    // and the peak so far, clamped to -61..-30. For example, byte
+                                    // 20 with offset 0 gives (int)(19 - 61) = -42 dBm.
+                                    RawData[i] = Math.Max(RawData[i], (int)((analyzer.Features.ReportBuf[k] * 0.95) + REAL_MIN_AMPL - calOffset));
                                     if (RawData[i] < REAL_MIN_AMPL)
                                         RawData[i] = REAL_MIN_AMPL;
                                     if (RawData[i] > MAX_AMPL)
@@ -2516,11 +2554,10 @@ namespace Cypress
                                 i = analyzer.Features.ReportBuf[1];
                                 for (int k = 2; (k < analyzer.Features.RptByteLen) && (i < POINTS_PER_TRACE); k++)
                                 {
-                                    // calOffset is not subtracted and no clamping is applied here.
-                                    // These peak readings are overwritten bin by bin on the next
-                                    // display acquisition.
-                                    scratch = (int)((analyzer.Features.ReportBuf[k] * 0.95) + REAL_MIN_AMPL);
-                                    if (scratch > RawData[i])
+                                    // The readings are calibrated as on the display acquisition,
+                                    // which clamps the peaks when it adds its own.
+                                    scratch = (int)((analyzer.Features.ReportBuf[k] * 0.95) + REAL_MIN_AMPL - calOffset);
+                                    if ((scratch > RawData[i]) || (dataAcquisitionCount % CySaPanel.ACQUISITIONS_PER_DISPLAY == 1))
                                         RawData[i] = scratch;
                                     i++;
                                 }
@@ -2584,30 +2621,33 @@ namespace Cypress
         /// </summary>
         private void UpdateSpectrogram()
         {
-            spectroAcquisitionCount++;
-            for (int i = 0; i < POINTS_PER_TRACE; i++)
+            lock (plotLock)
             {
-                // While the line is open, the average method holds the running sum.
-                if (spectroAcquisitionCount == 1)
-                    spectroData[currentBitmap, i] = RawData[i];
-                else if (spectroDataMethod == SPECTRO_AVERAGE_DATA)
-                    spectroData[currentBitmap, i] += RawData[i];
-                else if (RawData[i] > spectroData[currentBitmap, i])
-                    spectroData[currentBitmap, i] = RawData[i];
-            }
-            if (spectroAcquisitionCount < acquisitionsPerSpectroLine)
-                return;
-
-            if (spectroDataMethod == SPECTRO_AVERAGE_DATA)
+                spectroAcquisitionCount++;
                 for (int i = 0; i < POINTS_PER_TRACE; i++)
-                    spectroData[currentBitmap, i] /= spectroAcquisitionCount;
-            PaintSpectroLine(currentBitmap);
-            currentBitmap = (currentBitmap + 1) % CySaPanel.NUM_SPECTRO_BITMAPS;
-            Graphics g = Graphics.FromImage(SpectroBitmap[currentBitmap]);
-            g.Clear(this.BackColor);
-            g.Dispose();
-            spectroData[currentBitmap, 0] = 0;
-            spectroAcquisitionCount = 0;
+                {
+                    // While the line is open, the average method holds the running sum.
+                    if (spectroAcquisitionCount == 1)
+                        spectroData[currentBitmap, i] = RawData[i];
+                    else if (spectroDataMethod == SPECTRO_AVERAGE_DATA)
+                        spectroData[currentBitmap, i] += RawData[i];
+                    else if (RawData[i] > spectroData[currentBitmap, i])
+                        spectroData[currentBitmap, i] = RawData[i];
+                }
+                if (spectroAcquisitionCount < acquisitionsPerSpectroLine)
+                    return;
+
+                if (spectroDataMethod == SPECTRO_AVERAGE_DATA)
+                    for (int i = 0; i < POINTS_PER_TRACE; i++)
+                        spectroData[currentBitmap, i] /= spectroAcquisitionCount;
+                PaintSpectroLine(currentBitmap);
+                currentBitmap = (currentBitmap + 1) % CySaPanel.NUM_SPECTRO_BITMAPS;
+                Graphics g = Graphics.FromImage(SpectroBitmap[currentBitmap]);
+                g.Clear(this.BackColor);
+                g.Dispose();
+                spectroData[currentBitmap, 0] = 0;
+                spectroAcquisitionCount = 0;
+            }
         }
 
         private void CySaPanel_SizeChanged(object sender, EventArgs e)

@@ -1935,6 +1935,8 @@ namespace Cypress
                 b.Color = this.ForeColor;
                 // The marker readout is right-aligned, 180 pixels in from the grid's right edge.
                 g.DrawString(sMarker, markerFont, b, (rWidth + lMargin) - 180, tMargin - 20);
+                b.Dispose();
+                p.Dispose();
             }
         }
 
@@ -1957,6 +1959,7 @@ namespace Cypress
 
                 p.DashStyle = DashStyle.Solid;
                 g.DrawLine(p, x, tMargin + 1, x, tMargin + currentHeight - 1);
+                p.Dispose();
             }
         }
 
@@ -2069,6 +2072,8 @@ namespace Cypress
                     b.Color = this.ForeColor;
                     break;
             }
+            b.Dispose();
+            p.Dispose();
         }
 
         private void LabelGraphY(Graphics g)
@@ -2104,6 +2109,7 @@ namespace Cypress
                 g.DrawString(AmplLabel.ToString(), this.Font, b, xLabel - 20, yLabel - 6);
             }
             g.DrawString(MAX_AMPL.ToString(), this.Font, b, xLabel - 20, tMargin - 6);
+            b.Dispose();
         }
 
         private void DrawGrid(Graphics g)
@@ -2202,6 +2208,8 @@ namespace Cypress
                 j = tMargin + i * amplStep;
                 g.DrawLine(p, freqStep, j, freqStep + 3, j);
             }
+            p.Dispose();
+            b.Dispose();
         }
 
         private void DrawHighMarkLine(Graphics g)
@@ -2223,6 +2231,7 @@ namespace Cypress
                 //draw slider on right
                 int x = lMargin + rWidth + 5, y = highMarkY - 4;
                 g.FillRectangle(b, x + 1, y + 1, CySaPanel.BOX_WIDTH - 1, CySaPanel.BOX_HEIGHT - 1);
+                p.Dispose();
                 p = new Pen(this.ForeColor);
                 g.DrawLine(p, x + 1, y, x + CySaPanel.BOX_WIDTH - 1, y);
                 g.DrawLine(p, x + 1, y + CySaPanel.BOX_HEIGHT, x + CySaPanel.BOX_WIDTH - 1, y + CySaPanel.BOX_HEIGHT);
@@ -2235,6 +2244,8 @@ namespace Cypress
                     g.DrawString(highMarkAmpl.ToString(), markerFont, b, lMargin + rWidth + 18, highMarkY - 8);
                 else
                     g.DrawString(highMarkAmpl.ToString(), this.Font, b, lMargin + rWidth + 20, highMarkY - 6);
+                b.Dispose();
+                p.Dispose();
             }
         }
         private void DrawSpectroLines(Graphics g)
@@ -2315,8 +2326,10 @@ namespace Cypress
                     slider[2].Y = slider[0].Y - 3;
                     g.FillPolygon(b, slider);
                 }
+                b.Dispose();
             }
             p.Dispose();
+            p2.Dispose();
         }
 
         private void LabelSpectroY(Graphics g)
@@ -2346,6 +2359,7 @@ namespace Cypress
                 int timeLabel = i * spectroTimeBase;
                 g.DrawString(timeLabel.ToString(), this.Font, b, xLabel - 20, yLabel - 6);
             }
+            b.Dispose();
         }
         public void ForceRedraw()
         {
@@ -2478,7 +2492,7 @@ namespace Cypress
                     g.Dispose();
                     o.Dispose();
                     // A forced collection after each frame reclaims the per-frame bitmaps, which
-                    // GraphBitMap may have handed out, and the GDI objects of the drawing helpers.
+                    // GraphBitMap may have handed out.
                     GC.Collect();
                 }
                 catch (InvalidOperationException) // if we are resizing, often we get an invalid operation exception.  

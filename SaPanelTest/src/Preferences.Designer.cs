@@ -12,7 +12,7 @@ namespace SaPanelTest
 	public partial class Preferences : System.Windows.Forms.Form
 	{
 
-		#region Main code
+		#region Windows Form Designer generated code
 
 		/// <summary>
 		/// Builds all three tabs; shortcut lists must stay in identical order across every combo

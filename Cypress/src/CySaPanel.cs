@@ -15,7 +15,7 @@ namespace Cypress
     public partial class CySaPanel : System.Windows.Forms.UserControl
     {
         private int tMargin = TMARGIN;
-        private int gridStyle = 1;
+        private int gridStyle = GRID_STYLE_WIFI;
 
         private const int lMargin = 45;
         private const int rMargin = 45;
@@ -328,11 +328,11 @@ namespace Cypress
 
             spectroWifiRangeColor = Color.FromArgb(100, Color.White);
             spectroWifiHoverColor = Color.FromArgb(50, Color.White);
-            spectroData = new int[120, POINTS_PER_TRACE];
-            SpectroBitmap = new Bitmap[120];
+            spectroData = new int[NUM_SPECTRO_BITMAPS, POINTS_PER_TRACE];
+            SpectroBitmap = new Bitmap[NUM_SPECTRO_BITMAPS];
             // Placeholder strips, resized in UpdateGridDimensions.
-            for (int i1 = 0; i1 < 120; i1++)
-                SpectroBitmap[i1] = new Bitmap(Width, 2);
+            for (int strip = 0; strip < NUM_SPECTRO_BITMAPS; strip++)
+                SpectroBitmap[strip] = new Bitmap(Width, 2);
 
             pnpCallBack = new CyUSB.App_PnP_Callback(PnP_Event_Handler);
             SetDevice();
@@ -629,7 +629,7 @@ namespace Cypress
         public int Amplitude(int f)
         {
             // An out-of-range frequency reads the nearest end bin instead of throwing.
-            int index = Math.Min(POINTS_PER_TRACE - 1, Math.Max(0, (int)f - StartFreq));
+            int index = Math.Min(POINTS_PER_TRACE - 1, Math.Max(0, f - StartFreq));
             return RawData[index];
         }
 
@@ -820,16 +820,16 @@ namespace Cypress
         {
             lock (plotLock)
             {
-                Graphics g1 = Graphics.FromImage(SpectroBitmap[0]);
-                for (int i1 = 0; i1 < 120; i1++)
+                Graphics g = Graphics.FromImage(SpectroBitmap[0]);
+                for (int strip = 0; strip < NUM_SPECTRO_BITMAPS; strip++)
                 {
-                    g1.Dispose();
-                    g1 = Graphics.FromImage(SpectroBitmap[i1]);
-                    g1.Clear(this.BackColor);
+                    g.Dispose();
+                    g = Graphics.FromImage(SpectroBitmap[strip]);
+                    g.Clear(this.BackColor);
                     // A zero first bin marks a strip as empty for the repaint in UpdateGridDimensions.
-                    spectroData[i1, 0] = 0;
+                    spectroData[strip, 0] = 0;
                 }
-                g1.Dispose();
+                g.Dispose();
                 spectroAcquisitionCount = 0;
             }
         }
@@ -1327,7 +1327,7 @@ namespace Cypress
             {
                 // The frequency is clamped to the 86 bins, 2400..2485 MHz, before it is stored as
                 // an index.
-                markX = Math.Min(MAX_F - MIN_F, Math.Max(0, (int)value - MIN_F));
+                markX = Math.Min(MAX_F - MIN_F, Math.Max(0, value - MIN_F));
                 if (!bListening)
                     PlotData();
             }
@@ -1730,7 +1730,7 @@ namespace Cypress
         /// </summary>
         private void PaintSpectroLine(int i)
         {
-            Graphics g2 = Graphics.FromImage(SpectroBitmap[i]);
+            Graphics g = Graphics.FromImage(SpectroBitmap[i]);
             SolidBrush brush = new SolidBrush(spectroColor[0]);
             for (int j = 0, j2 = 0; j < (POINTS_PER_TRACE); )
             {
@@ -1748,7 +1748,7 @@ namespace Cypress
                 brush.Color = spectroColor[Math.Max(0, Math.Min(spectroColor.Length - 1, spectroData[i, j] - REAL_MIN_AMPL))];
                 int x1 = j * ppX + CySaPanel.lMargin;
                 int x2 = j2 * ppX + CySaPanel.lMargin;
-                g2.FillRectangle(brush, x1, 0, x2 - x1, spectroPpY);
+                g.FillRectangle(brush, x1, 0, x2 - x1, spectroPpY);
                 j = j2;
                 if (j >= (MAX_F - MIN_F))
                 {
@@ -1756,7 +1756,7 @@ namespace Cypress
                 }
             }
             brush.Dispose();
-            g2.Dispose();
+            g.Dispose();
         }
 
         /// <summary>
@@ -2012,7 +2012,7 @@ namespace Cypress
                 b.Color = this.ForeColor;
                 g.DrawString(labelXWifi, markerFont, b, xLabel + CySaPanel.WIFI_LABEL_X_LOC, yLabel);
                 b.Color = wifiInactiveLabelColor;
-                g.DrawString(labelXMhz, markerFont, b, xLabel - 120, yLabel);
+                g.DrawString(labelXMhz, markerFont, b, xLabel - CySaPanel.MHZ_LABEL_X_LOC, yLabel);
             }
 
             yLabel = tMargin + currentHeight + 8;
@@ -2088,15 +2088,15 @@ namespace Cypress
             // The label is centred vertically by estimating 8 pixels per pair of characters before
             // rotating.
             yLabel = tMargin + rHeight / 2 + labelY.Length / 2 * 8;
-            Point markCenter = new Point(5, yLabel);
+            Point labelAnchor = new Point(5, yLabel);
             Matrix m = new Matrix();
             // The rotation by 270 degrees about the label's anchor draws the text bottom to top.
             // Rotating by 90 more degrees about the same point returns the accumulated matrix to
             // identity for the tick labels.
-            m.RotateAt(270, markCenter);
+            m.RotateAt(270, labelAnchor);
             g.Transform = m;
             g.DrawString(labelY, markerFont, b, 5, yLabel, format);
-            m.RotateAt(90, markCenter);
+            m.RotateAt(90, labelAnchor);
             g.Transform = m;
 
             int dY = rHeight / yTix;
@@ -2122,7 +2122,7 @@ namespace Cypress
             SolidBrush b = new SolidBrush(graphBackColor);
 
             g.FillRectangle(b, lMargin, tMargin, rWidth, rHeight);
-            if (gridStyle == 1) //draw WiFi range
+            if (gridStyle == GRID_STYLE_WIFI) //draw WiFi range
             {
                 i = wifiChannelHovered;
                 if ((i != -1) && (i != wifiChannelSelected))
@@ -2340,12 +2340,12 @@ namespace Cypress
             StringFormat format = new StringFormat();
 
             yLabel = tMargin + spectroHeight / 2 + labelSpectroY.Length / 2 * 8;
-            Point markCenter = new Point(5, yLabel);
+            Point labelAnchor = new Point(5, yLabel);
             Matrix m = new Matrix();
-            m.RotateAt(270, markCenter);
+            m.RotateAt(270, labelAnchor);
             g.Transform = m;
             g.DrawString(labelSpectroY, markerFont, b, 5, yLabel, format);
-            m.RotateAt(90, markCenter);
+            m.RotateAt(90, labelAnchor);
             g.Transform = m;
 
             int timeStep = spectroHeight / spectroTix;
@@ -2376,10 +2376,10 @@ namespace Cypress
             {
                 try
                 {
-                    Graphics o = this.CreateGraphics();
+                    Graphics controlGraphics = this.CreateGraphics();
                     // Each frame is drawn into a fresh off-screen bitmap and then copied to the
                     // control in one step, so partial drawing is never shown.
-                    PlotBmap = new Bitmap(Width, Height, o);
+                    PlotBmap = new Bitmap(Width, Height, controlGraphics);
                     Graphics g = Graphics.FromImage(PlotBmap);
 
                     //Clear Graph:
@@ -2488,9 +2488,9 @@ namespace Cypress
                         if ((gridStyle == GRID_STYLE_WIFI) && (wifiChannelSelected != -1))
                             DrawWifiLines(g);
                     }
-                    o.DrawImage(PlotBmap, 0, 0);
+                    controlGraphics.DrawImage(PlotBmap, 0, 0);
                     g.Dispose();
-                    o.Dispose();
+                    controlGraphics.Dispose();
                     // A forced collection after each frame reclaims the per-frame bitmaps, which
                     // GraphBitMap may have handed out.
                     GC.Collect();
@@ -2554,7 +2554,7 @@ namespace Cypress
                             }
                     // The new sweep is processed into the average and max data before it is drawn.
                     ProcessData();
-                    if(base.Visible)
+                    if (Visible)
                         PlotData();
                 }
                 else
@@ -2693,10 +2693,9 @@ namespace Cypress
             }
             if (bMarkVisible)
             {
-                // The grab zone runs from markX * ppX + 25 to markX * ppX + 65. With lMargin 45,
-                // that is 20 pixels either side of the marker's x.
-                if ((e.X > (WIFI_LABEL_X_LOC + ((markX) * ppX)))
-                    && (e.X < (65 + ((markX) * ppX)))
+                // The grab zone runs MOUSE_GRAB_TOLERANCE pixels either side of the marker's x.
+                if ((e.X > (lMargin - MOUSE_GRAB_TOLERANCE + ((markX) * ppX)))
+                    && (e.X < (lMargin + MOUSE_GRAB_TOLERANCE + ((markX) * ppX)))
                     && (e.Y > tMargin) && (e.Y < (tMargin + rHeight + 5)))
                 {
                     bMarkerMouseOver = true;
@@ -2707,7 +2706,7 @@ namespace Cypress
             }
             if (bHighMarkVisible)
             {
-                if ((e.X > lMargin) && (e.Y < (highMarkY + 20)) && (e.Y > (highMarkY - 20)))
+                if ((e.X > lMargin) && (e.Y < (highMarkY + MOUSE_GRAB_TOLERANCE)) && (e.Y > (highMarkY - MOUSE_GRAB_TOLERANCE)))
                 {
                     bHighMarkMouseOver = true;
                     changeCursor = true;
@@ -2737,7 +2736,7 @@ namespace Cypress
 
 
             if ((e.Y > (tMargin + currentHeight + 32)) && (e.Y < (tMargin + currentHeight + 56))
-                && (e.X > (lMargin + (rWidth / 2) - 120 - 20)) && (e.X < (lMargin + (rWidth / 2)))
+                && (e.X > (lMargin + (rWidth / 2) - MHZ_LABEL_X_LOC - 20)) && (e.X < (lMargin + (rWidth / 2)))
                 && (gridStyle == GRID_STYLE_WIFI))
                 changeCursor = true;
             else if ((e.Y > (tMargin + currentHeight + 32)) && (e.Y < (tMargin + currentHeight + 56))
@@ -2779,7 +2778,7 @@ namespace Cypress
             // labelling.
             if ((mouseY > (tMargin + currentHeight + 32)) 
                     && (mouseY < (tMargin + currentHeight + 56))
-                    && (mouseX > (lMargin + (rWidth / 2) - 120 - 20)) 
+                    && (mouseX > (lMargin + (rWidth / 2) - MHZ_LABEL_X_LOC - 20)) 
                     && (mouseX < (lMargin + (rWidth / 2)))
                     && (gridStyle == GRID_STYLE_WIFI))
                 gridStyle = GRID_STYLE_MHZ;
@@ -2798,14 +2797,14 @@ namespace Cypress
             if (displayMode == GRAPH_ONLY)
             {
                 if ((bMarkVisible) 
-                    && (e.X > (WIFI_LABEL_X_LOC + ((markX) * ppX)))
-                    && (e.X < (65 + ((markX) * ppX)))
+                    && (e.X > (lMargin - MOUSE_GRAB_TOLERANCE + ((markX) * ppX)))
+                    && (e.X < (lMargin + MOUSE_GRAB_TOLERANCE + ((markX) * ppX)))
                     && (e.Y > tMargin) && (e.Y < (tMargin + currentHeight + 5)))
                     bDraggingMarker = true;
                 else if ((bHighMarkVisible) 
                           && (e.X > lMargin) 
-                          && (e.Y < (highMarkY + 20)) 
-                          && (e.Y > (highMarkY - 20)))
+                          && (e.Y < (highMarkY + MOUSE_GRAB_TOLERANCE)) 
+                          && (e.Y > (highMarkY - MOUSE_GRAB_TOLERANCE)))
                     bDraggingHighMark = true;
             }
         }

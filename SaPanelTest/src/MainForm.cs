@@ -82,20 +82,20 @@ namespace SaPanelTest
         private MenuItem menuItem8;
         private MenuItem prefsMenuItem;
         private Preferences prefs;
-        private const int WIFI_STATUS_LEVEL_5 = 0x6e;
-        private const int WIFI_STATUS_LEVEL_4 = 0x58;
-        private const int WIFI_STATUS_LEVEL_3 = 0x42;
-        private const int WIFI_STATUS_LEVEL_2 = 0x2c;
-        private const int WIFI_STATUS_LEVEL_1 = 0x16;
+        private const int WIFI_STATUS_LEVEL_5 = 110;
+        private const int WIFI_STATUS_LEVEL_4 = 88;
+        private const int WIFI_STATUS_LEVEL_3 = 66;
+        private const int WIFI_STATUS_LEVEL_2 = 44;
+        private const int WIFI_STATUS_LEVEL_1 = 22;
         private const int STATUS_TIMEOUT = 10;
-        private const int NUM_WIFI_CHANNELS = 0x0b;
+        private const int NUM_WIFI_CHANNELS = 11;
         private const int CYSA_PANEL_MARGINS = 90;
         private const int MAX_NUM_PANELS = 5;
         /// <summary>
-        /// 0x0b * 5 + 30 = 11 * 5 + 30 = 85.
+        /// 11 * 5 + 30 = 85.
         /// </summary>
         private const int NUM_FREQUENCIES = (NUM_WIFI_CHANNELS * 5) + 30;
-        private const int STATUS_IMAGE_RADIUS = 0x10;
+        private const int STATUS_IMAGE_RADIUS = 16;
         private const int STATUS_IMAGE_Y_POS = 0;
         private const int WIFI_STATUS_0 = 0;
         private const int WIFI_STATUS_1 = 1;
@@ -108,23 +108,23 @@ namespace SaPanelTest
         private const int ALL_PANELS = -1;
         /// <summary>
         /// These index imageList32 and must stay equal to the literal ImageIndex values
-        /// InitializeComponent gives the same buttons and tab (0x1b, 0x0d, 0x13, 0x1c).
+        /// InitializeComponent gives the same buttons and tab (27, 13, 19, 28).
         /// </summary>
-        private const int FF_ENABLED_IMAGE_INDEX = 0x1b;
-        private const int FF_DISABLED_IMAGE_INDEX = 0x1a;
-        private const int RW_ENABLED_IMAGE_INDEX = 0x0d;
-        private const int RW_DISABLED_IMAGE_INDEX = 0x0c;
-        private const int LOG_IMAGE_INDEX = 0x13;
-        private const int REAL_TIME_IMAGE_INDEX = 0x1c;
+        private const int FF_ENABLED_IMAGE_INDEX = 27;
+        private const int FF_DISABLED_IMAGE_INDEX = 26;
+        private const int RW_ENABLED_IMAGE_INDEX = 13;
+        private const int RW_DISABLED_IMAGE_INDEX = 12;
+        private const int LOG_IMAGE_INDEX = 19;
+        private const int REAL_TIME_IMAGE_INDEX = 28;
         /// <summary>
         /// This one indexes imageList16, not imageList32.
         /// </summary>
         private const int DONGLE_IMAGE_INDEX = 0;
 
         /// <summary>
-        /// Must stay equal to the marker button's designer index, 0x0f.
+        /// Must stay equal to the marker button's designer index, 15.
         /// </summary>
-        private const int MARKER_ENABLED_IMAGE_INDEX = 0x0f;
+        private const int MARKER_ENABLED_IMAGE_INDEX = 15;
         private const int MARKER_DISABLED_IMAGE_INDEX = 14;
 
         /// <summary>
@@ -136,8 +136,8 @@ namespace SaPanelTest
         /// <summary>
         /// These equal the play and pause buttons' designer indexes.
         /// </summary>
-        private const int PLAY_IMAGE_INDEX = 0x17;
-        private const int PAUSE_IMAGE_INDEX = 0x19;
+        private const int PLAY_IMAGE_INDEX = 23;
+        private const int PAUSE_IMAGE_INDEX = 25;
         /// <summary>
         /// Starts true so that StatusThread does not call Run again when the device is already
         /// present at start-up; Form1_Load starts the panel itself.
@@ -225,10 +225,9 @@ namespace SaPanelTest
             // create the progress bar for logging
             logProgress = new ProgressBar();
             logProgress.Size = new Size(207, 20);
-            // An x of 0x16 = 22 pixels places the bar just past the 20-pixel dongle panel. The
-            // width of 207 fits inside the 208-pixel progress panel. The constant serves here only
-            // as a pixel offset.
-            logProgress.Location = new Point(WIFI_STATUS_LEVEL_1, 2);
+            // An x of 22 pixels places the bar just past the 20-pixel dongle panel. The width of 207
+            // fits inside the 208-pixel progress panel.
+            logProgress.Location = new Point(22, 2);
             logProgress.Maximum = 100;
             logProgress.Minimum = 0;
             logProgress.Step = 1;
@@ -240,7 +239,7 @@ namespace SaPanelTest
             // is visible.
             busyBar = new global::System.Windows.Forms.BusyBar.ColorFadeBusyBar();
             busyBar.Size = new Size(207, 20);
-            busyBar.Location = new Point(WIFI_STATUS_LEVEL_1, 2);
+            busyBar.Location = new Point(22, 2);
             busyBar.ShowBorder = true;
             busyBar.StepSize = 2;
             busyBar.ForeColor = Color.MidnightBlue;
@@ -268,8 +267,8 @@ namespace SaPanelTest
             parentDirectory = Directory.GetParent(baseDirectory).ToString();
 
             prefs = new Preferences();
-            prefs.SaPanel = ((Cypress.CySaPanel)currentPanel);
-            prefs.ConfigFolder = (parentDirectory + @"\ColorSchemes");
+            prefs.SaPanel = currentPanel;
+            prefs.ConfigFolder = parentDirectory + @"\ColorSchemes";
             // Runs before LoadConfig, so prefs first hold the designer's panel look. The scheme
             // name and shortcuts from the config file overwrite them afterwards.
             setDefaultPrefs();
@@ -277,7 +276,7 @@ namespace SaPanelTest
             logForm = new CreateLogForm();
 
             // Replaced if config.txt has a LogFolder line.
-            logForm.LogFolder = (parentDirectory + @"\Recordings"); ;
+            logForm.LogFolder = parentDirectory + @"\Recordings";
             openFileDialog1.InitialDirectory = logForm.LogFolder;
             saveFileDialog1.InitialDirectory = parentDirectory + @"\Images";
 
@@ -875,7 +874,7 @@ namespace SaPanelTest
             // 
             // openLogMenuButton
             // 
-            this.openLogMenuButton.ImageIndex = 0x13;
+            this.openLogMenuButton.ImageIndex = 19;
             this.openLogMenuButton.ToolTipText = "Open Saved Recording Session (CtrlO)";
             // 
             // separator8
@@ -888,23 +887,23 @@ namespace SaPanelTest
             // 
             // rewindLogButton
             // 
-            this.rewindLogButton.ImageIndex = 0x0d;
+            this.rewindLogButton.ImageIndex = 13;
             this.rewindLogButton.ToolTipText = "Jump to Beginning of Recording";
             // 
             // playMenuButton
             // 
-            this.playMenuButton.ImageIndex = 0x17;
+            this.playMenuButton.ImageIndex = 23;
             this.playMenuButton.Style = System.Windows.Forms.ToolBarButtonStyle.ToggleButton;
             this.playMenuButton.ToolTipText = "Run the Spectrum Analyzer (CtrlR)";
             // 
             // pauseMenuButton
             // 
-            this.pauseMenuButton.ImageIndex = 0x19;
+            this.pauseMenuButton.ImageIndex = 25;
             this.pauseMenuButton.ToolTipText = "Pause Spectrum Analyzer (None)";
             // 
             // fastForwardLogButton
             // 
-            this.fastForwardLogButton.ImageIndex = 0x1b;
+            this.fastForwardLogButton.ImageIndex = 27;
             this.fastForwardLogButton.Style = System.Windows.Forms.ToolBarButtonStyle.ToggleButton;
             this.fastForwardLogButton.ToolTipText = "Fast Forward Recording";
             // 
@@ -924,7 +923,7 @@ namespace SaPanelTest
             // 
             // spectroViewButton
             // 
-            this.spectroViewButton.ImageIndex = 0x1d;
+            this.spectroViewButton.ImageIndex = 29;
             this.spectroViewButton.Style = System.Windows.Forms.ToolBarButtonStyle.ToggleButton;
             this.spectroViewButton.ToolTipText = "Spectrograph View (F2)";
             // 
@@ -952,7 +951,7 @@ namespace SaPanelTest
             // 
             // showMaxMenuButton
             // 
-            this.showMaxMenuButton.ImageIndex = 0x15;
+            this.showMaxMenuButton.ImageIndex = 21;
             this.showMaxMenuButton.Pushed = true;
             this.showMaxMenuButton.Style = System.Windows.Forms.ToolBarButtonStyle.ToggleButton;
             this.showMaxMenuButton.ToolTipText = "Enable Maximum Trace (CtrlM)";
@@ -972,7 +971,7 @@ namespace SaPanelTest
             // 
             // peakMarkerMenuButton
             // 
-            this.peakMarkerMenuButton.ImageIndex = 0x0f;
+            this.peakMarkerMenuButton.ImageIndex = 15;
             this.peakMarkerMenuButton.Pushed = true;
             this.peakMarkerMenuButton.Style = System.Windows.Forms.ToolBarButtonStyle.ToggleButton;
             this.peakMarkerMenuButton.ToolTipText = "Enable Marker (CtrlShiftM)";
@@ -1028,7 +1027,7 @@ namespace SaPanelTest
                                                                                          this.statusBarPanelTimeStamp,
                                                                                          this.statusBarPanelDescription});
             this.statusBar.ShowPanels = true;
-            this.statusBar.Size = new System.Drawing.Size(696, 0x16);
+            this.statusBar.Size = new System.Drawing.Size(696, 22);
             this.statusBar.TabIndex = 6;
             // 
             // statusBarPanelDongle
@@ -1061,7 +1060,7 @@ namespace SaPanelTest
             // channelStatusImageList
             // 
             this.channelStatusImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-            this.channelStatusImageList.ImageSize = new System.Drawing.Size(0x20, 0x20);
+            this.channelStatusImageList.ImageSize = new System.Drawing.Size(32, 32);
             this.channelStatusImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("channelStatusImageList.ImageStream")));
             this.channelStatusImageList.TransparentColor = System.Drawing.Color.White;
             // 
@@ -1090,7 +1089,7 @@ namespace SaPanelTest
             // realTimeTabPage
             // 
             this.realTimeTabPage.Controls.Add(this.cySaPanel1);
-            this.realTimeTabPage.ImageIndex = 0x1c;
+            this.realTimeTabPage.ImageIndex = 28;
             this.realTimeTabPage.ImageList = this.imageList32;
             this.realTimeTabPage.Location = new System.Drawing.Point(0, 0);
             this.realTimeTabPage.Name = "realTimeTabPage";
@@ -1146,12 +1145,12 @@ namespace SaPanelTest
             this.cySaPanel1.WifiRangeColor = System.Drawing.Color.Red;
             this.cySaPanel1.WifiRangeStyle = System.Drawing.Drawing2D.DashStyle.Dot;
             this.cySaPanel1.WifiRangeThickness = 2F;
-            this.cySaPanel1.XTicks = 0x11;
+            this.cySaPanel1.XTicks = 17;
             this.cySaPanel1.YTicks = 7;
             // 
             // imageList16
             // 
-            this.imageList16.ImageSize = new System.Drawing.Size(0x10, 0x10);
+            this.imageList16.ImageSize = new System.Drawing.Size(16, 16);
             this.imageList16.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList16.ImageStream")));
             this.imageList16.TransparentColor = System.Drawing.Color.Transparent;
             // 
@@ -1180,20 +1179,20 @@ namespace SaPanelTest
             // 
             // markerFollowsAverageMenuItem
             // 
-            this.markerFollowsAverageMenuItem.Index = 0x10;
+            this.markerFollowsAverageMenuItem.Index = 16;
             this.markerFollowsAverageMenuItem.Text = "Marker Follows Average";
             this.markerFollowsAverageMenuItem.Click += new System.EventHandler(this.markerFollowsAverageMenuItem_Click);
             // 
             // markerFollowsMaxMenuItem
             // 
-            this.markerFollowsMaxMenuItem.Index = 0x11;
+            this.markerFollowsMaxMenuItem.Index = 17;
             this.markerFollowsMaxMenuItem.Text = "Marker Follows Max";
             this.markerFollowsMaxMenuItem.Click += new System.EventHandler(this.markerFollowsMaxMenuItem_Click);
             // 
             // MainForm
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-            this.ClientSize = new System.Drawing.Size(696, 0x242);
+            this.ClientSize = new System.Drawing.Size(696, 578);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusBar);
             this.Controls.Add(this.toolBar1);
@@ -1371,9 +1370,9 @@ namespace SaPanelTest
                             {
                                 // Update & set the radio buttons for the menu
                                 oldDisplayStyle = currentPanel.DisplayStyle;
-                                // DisplayStyle 0 is the frequency axis and any other value is the Wi-Fi
-                                // channel view. This matches the two menu handlers, which set 0 and 1.
-                                if (oldDisplayStyle == 0)
+                                // GRID_STYLE_MHZ is the frequency axis and any other value is the Wi-Fi
+                                // channel view, as the two menu handlers set them.
+                                if (oldDisplayStyle == CySaPanel.GRID_STYLE_MHZ)
                                 {
                                     // Then a change to frequency mode
                                     wifiChannelStatusMenuItem.Checked = false;
@@ -1645,9 +1644,8 @@ namespace SaPanelTest
 
                 spectroViewButton.Pushed = true;
                 analyzerButton.Pushed = false;
-                // DisplayMode 2 is the spectrograph and 0 is the analyzer. UpdatePanelControls
-                // shows every non-zero mode as spectrograph.
-                currentPanel.DisplayMode = 2;
+                // UpdatePanelControls shows every mode other than GRAPH_ONLY as spectrograph.
+                currentPanel.DisplayMode = CySaPanel.SPECTRO_ONLY;
             }
             else if (e.Button == analyzerButton)
             {
@@ -1655,7 +1653,7 @@ namespace SaPanelTest
                 spectroViewMenuItem.Checked = false;
                 analyzerButton.Pushed = true;
                 spectroViewButton.Pushed = false;
-                currentPanel.DisplayMode = 0;
+                currentPanel.DisplayMode = CySaPanel.GRAPH_ONLY;
             }
         }
 
@@ -1688,10 +1686,7 @@ namespace SaPanelTest
         {
             int left = e.MarginBounds.Left;       //X position of printer margin
             int top = e.MarginBounds.Top;      //Y position of printer margin
-            // Despite the names, right and bottom hold the margin width and height, not edge
-            // coordinates.
-            int right = e.MarginBounds.Width;       //Width of printer margins
-            int bottom = e.MarginBounds.Height;   //Hight of printer margins
+            int marginWidth = e.MarginBounds.Width;       //Width of printer margins
 
             Bitmap graph = currentPanel.GraphBitMap;
 
@@ -1700,17 +1695,17 @@ namespace SaPanelTest
             // This is the title's line height in printer units; the graph starts 10 units below
             // it.
             int height = (int)titleFont.GetHeight(e.Graphics);
-            e.Graphics.DrawString(title, titleFont, Brushes.Black, (float)left, (float)top);
+            e.Graphics.DrawString(title, titleFont, Brushes.Black, left, top);
             titleFont.Dispose();
 
             Rectangle destination = new Rectangle();
             destination.X = left;
             destination.Y = top + height + 10;
-            destination.Width = right;
+            destination.Width = marginWidth;
             // The height is scaled by the same factor as the width to keep the aspect ratio. For
             // example, a 600 x 400 bitmap in a 650-unit-wide margin gets 400 * 650 / 600 = 433,
             // truncated.
-            destination.Height = (graph.Height * right) / graph.Width;
+            destination.Height = (graph.Height * marginWidth) / graph.Width;
 
             e.Graphics.DrawImage(graph, destination);
         }
@@ -1953,7 +1948,7 @@ namespace SaPanelTest
         private void prefsMenuItem_Click(object sender, System.EventArgs e)
         {
             // Points the dialog at the tab in use, so its live preview changes that panel.
-            prefs.SaPanel = ((Cypress.CySaPanel)currentPanel);
+            prefs.SaPanel = currentPanel;
 
             // Save the present configuration so we can revert to it if the
             // user cancels instead of clicking the OK button
@@ -2307,19 +2302,18 @@ namespace SaPanelTest
             //set the marker follow state
             switch (currentPanel.MarkerFollowTrace)
             {
-                // MarkerFollowTrace 0, 1 and 2 mean data, average and max. Any other value leaves
-                // the three checks as they were.
-                case 0:
+                // A value other than the three traces leaves the three checks as they were.
+                case CySaPanel.DATA_TRACE:
                     markerFollowsDataMenuItem.Checked = true;
                     markerFollowsAverageMenuItem.Checked = false;
                     markerFollowsMaxMenuItem.Checked = false;
                     break;
-                case 1:
+                case CySaPanel.AVE_TRACE:
                     markerFollowsDataMenuItem.Checked = false;
                     markerFollowsAverageMenuItem.Checked = true;
                     markerFollowsMaxMenuItem.Checked = false;
                     break;
-                case 2:
+                case CySaPanel.MAX_TRACE:
                     markerFollowsDataMenuItem.Checked = false;
                     markerFollowsAverageMenuItem.Checked = false;
                     markerFollowsMaxMenuItem.Checked = true;
@@ -2328,7 +2322,7 @@ namespace SaPanelTest
                     break;
             }
 
-            if (currentPanel.DisplayStyle == 0)
+            if (currentPanel.DisplayStyle == CySaPanel.GRID_STYLE_MHZ)
             {
                 wifiChannelStatusMenuItem.Checked = false;
                 displayFrequencyMenuItem.Checked = true;
@@ -2340,9 +2334,9 @@ namespace SaPanelTest
             }
 
             // Display Mode
-            if (currentPanel.DisplayMode == 0)
+            if (currentPanel.DisplayMode == CySaPanel.GRAPH_ONLY)
             {
-                // Any non-zero DisplayMode, not only 2, is shown as spectrograph.
+                // Any other DisplayMode, not only SPECTRO_ONLY, is shown as spectrograph.
                 analyzerViewMenuItem.Checked = true;
                 spectroViewMenuItem.Checked = false;
 
@@ -2483,10 +2477,9 @@ namespace SaPanelTest
 
                 configWriter.Close();
             }
-            catch (Exception exc)
+            catch (Exception)
             {
-                // Any I/O error ends the save without a message. The string is not used anywhere.
-                String e = exc.ToString();
+                // Any I/O error ends the save without a message.
             }
 
         }
@@ -2548,14 +2541,14 @@ namespace SaPanelTest
             loadHash.Add("LogCount", 38); 
             loadHash.Add("ImagesFolder", 39);
 
-            StreamReader wConfig = null;
+            StreamReader configReader = null;
             try
             {
                 // load the config file
-                wConfig = new StreamReader(baseDirectory + @"\config.txt");
+                configReader = new StreamReader(baseDirectory + @"\config.txt");
 
                 //parse the config file
-                while ((confLine = wConfig.ReadLine()) != null)
+                while ((confLine = configReader.ReadLine()) != null)
                 {
                     // Each line has the form "Key,value". Only the text between the first and
                     // second comma is used as the value, so nothing SaveConfig writes may contain
@@ -2701,17 +2694,17 @@ namespace SaPanelTest
                             currentPanel.MarkerFollowTrace = int.Parse(param[1]);
                             switch (currentPanel.MarkerFollowTrace)
                             {
-                                case 0:
+                                case CySaPanel.DATA_TRACE:
                                     markerFollowsDataMenuItem.Checked = true;
                                     markerFollowsAverageMenuItem.Checked = false;
                                     markerFollowsMaxMenuItem.Checked = false;
                                     break;
-                                case 1:
+                                case CySaPanel.AVE_TRACE:
                                     markerFollowsDataMenuItem.Checked = false;
                                     markerFollowsAverageMenuItem.Checked = true;
                                     markerFollowsMaxMenuItem.Checked = false;
                                     break;
-                                case 2:
+                                case CySaPanel.MAX_TRACE:
                                     markerFollowsDataMenuItem.Checked = false;
                                     markerFollowsAverageMenuItem.Checked = false;
                                     markerFollowsMaxMenuItem.Checked = true;
@@ -2748,17 +2741,15 @@ namespace SaPanelTest
                     }
                 }
             }
-            catch (Exception exc)
+            catch (Exception)
             {
-                // A parse or I/O error ends loading without a message. The string is not used
-                // anywhere.
-                String e = exc.ToString();
+                // A parse or I/O error ends loading without a message.
             }
             finally
             {
                 // The file is closed even when a line fails to parse, so SaveConfig can replace it.
-                if (wConfig != null)
-                    wConfig.Close();
+                if (configReader != null)
+                    configReader.Close();
             }
 
 
@@ -2782,7 +2773,7 @@ namespace SaPanelTest
         {
             wifiChannelStatusMenuItem.Checked = true;
             displayFrequencyMenuItem.Checked = false;
-            currentPanel.DisplayStyle = 1;
+            currentPanel.DisplayStyle = CySaPanel.GRID_STYLE_WIFI;
         }
 
         private void newLogMenuItem_Click(object sender, System.EventArgs e)
@@ -2857,13 +2848,10 @@ namespace SaPanelTest
             // there. The panel is stopped before its tab is removed.
             if (currentPanel != cySaPanel1)
             {
-                CySaPanel cySaPanelX = (CySaPanel)tabControl1.SelectedTab.Controls[0];
+                CySaPanel closingPanel = (CySaPanel)tabControl1.SelectedTab.Controls[0];
 
                 // stop that panel
-                cySaPanelX.Stop();
-
-                // clean up, just in case
-                cySaPanelX = null;
+                closingPanel.Stop();
 
                 tabControl1.TabPages.Remove(tabControl1.SelectedTab);
             }
@@ -2947,12 +2935,9 @@ namespace SaPanelTest
             if (currentPanel != cySaPanel1)
             {
                 // stop that panel
-                CySaPanel cySaPanelX = (CySaPanel)tabControl1.SelectedTab.Controls[0];
-                cySaPanelX.Stop();
+                CySaPanel closingPanel = (CySaPanel)tabControl1.SelectedTab.Controls[0];
+                closingPanel.Stop();
 
-                // clean up, just in case
-                cySaPanelX = null;
-                
                 tabControl1.TabPages.Remove(tabControl1.SelectedTab);
             }
         }
@@ -2979,7 +2964,7 @@ namespace SaPanelTest
         {
             displayFrequencyMenuItem.Checked = true;
             wifiChannelStatusMenuItem.Checked = false;
-            currentPanel.DisplayStyle = 0;
+            currentPanel.DisplayStyle = CySaPanel.GRID_STYLE_MHZ;
         }
 
         private void restartRecordingMenuItem_Click(object sender, System.EventArgs e)
@@ -3029,8 +3014,8 @@ namespace SaPanelTest
 
             analyzerButton.Pushed = true;
             spectroViewButton.Pushed = false;
-            // Uses the same mode numbers as the toolbar: 0 for analyzer, 2 for spectrograph.
-            currentPanel.DisplayMode = 0;
+            // Uses the same modes as the toolbar.
+            currentPanel.DisplayMode = CySaPanel.GRAPH_ONLY;
         }
 
         private void spectrographMenuItem_Click(object sender, System.EventArgs e)
@@ -3040,7 +3025,7 @@ namespace SaPanelTest
 
             analyzerButton.Pushed = false;
             spectroViewButton.Pushed = true;
-            currentPanel.DisplayMode = 2;
+            currentPanel.DisplayMode = CySaPanel.SPECTRO_ONLY;
         }
 
         private void scaleAverageMenuItem_Click(object sender, System.EventArgs e)
@@ -3052,7 +3037,7 @@ namespace SaPanelTest
         private void markerFollowsDataMenuItem_Click(object sender, System.EventArgs e)
         {
             // The three follow items are kept exclusive by hand, so exactly one is checked.
-            currentPanel.MarkerFollowTrace = 0;
+            currentPanel.MarkerFollowTrace = CySaPanel.DATA_TRACE;
             markerFollowsDataMenuItem.Checked = true;
             markerFollowsAverageMenuItem.Checked = false;
             markerFollowsMaxMenuItem.Checked = false;
@@ -3060,7 +3045,7 @@ namespace SaPanelTest
 
         private void markerFollowsAverageMenuItem_Click(object sender, System.EventArgs e)
         {
-            currentPanel.MarkerFollowTrace = 1;
+            currentPanel.MarkerFollowTrace = CySaPanel.AVE_TRACE;
             markerFollowsDataMenuItem.Checked = false;
             markerFollowsAverageMenuItem.Checked = true;
             markerFollowsMaxMenuItem.Checked = false;
@@ -3068,7 +3053,7 @@ namespace SaPanelTest
 
         private void markerFollowsMaxMenuItem_Click(object sender, System.EventArgs e)
         {
-            currentPanel.MarkerFollowTrace = 2;
+            currentPanel.MarkerFollowTrace = CySaPanel.MAX_TRACE;
             markerFollowsDataMenuItem.Checked = false;
             markerFollowsAverageMenuItem.Checked = false;
             markerFollowsMaxMenuItem.Checked = true;

@@ -967,7 +967,7 @@ namespace SaPanelTest
             // A missing folder leaves the list empty without an error.
             if (di.Exists)
             {
-                String o;
+                String schemeName;
                 // Every file in the folder is listed, whatever its extension.
                 FileInfo[] files = di.GetFiles();
 
@@ -978,8 +978,8 @@ namespace SaPanelTest
                     // This drops the last four characters, assuming a dot and a three-letter
                     // extension: "Night.xml" becomes "Night". A file name shorter than four
                     // characters makes Remove throw ArgumentOutOfRangeException.
-                    o = file.Name.Remove(file.Name.Length - 4, 4);
-                    colorSchemeComboBox.Items.Add(o);
+                    schemeName = file.Name.Remove(file.Name.Length - 4, 4);
+                    colorSchemeComboBox.Items.Add(schemeName);
                 }
             }
             // Setting Sorted after the items are added still sorts the existing ones, and items

@@ -2078,8 +2078,6 @@ namespace Cypress
 
         private void LabelGraphY(Graphics g)
         {
-            int dX = rWidth / xTix;
-            int frqX = (MAX_F - MIN_F) / xTix;
             int xLabel = lMargin + (rWidth / 2);
             int yLabel = tMargin + rHeight + 36;
             SolidBrush b = new SolidBrush(this.ForeColor);
